@@ -1,0 +1,128 @@
+using Android.Content;
+using Android.Widget;
+using Android.Views;
+using Android.Graphics;
+using static Android.Widget.FrameLayout;
+using System;
+
+namespace cc.cytezo.uav.Views
+{
+	public sealed class UvScrollBar : FrameLayout
+	{
+		public UvScrollBar (Context context, int paramInt1, int paramInt2) : base(context)
+		{
+			this.iWidth = paramInt1;
+			this.iHeight = paramInt2;
+			this.OriY = (paramInt2 - paramInt1) / 2;
+			this.LayoutParameters = new FrameLayout.LayoutParams(paramInt1, paramInt2);
+			this.foBar = new ImageView(context);
+			var localLayoutParams2 = new Android.Widget.FrameLayout.LayoutParams(paramInt1, paramInt1);
+			this.foBar.LayoutParameters = (localLayoutParams2);
+			this.foBar.SetX(0.0F);
+			this.foBar.SetY(((this.iHeight - this.iWidth) / 2));
+			base.AddView(this.foBar);
+
+		}
+
+		float fMax = 100.0F;
+		float fMin = 0.0F;
+		bool bResest = false;
+		float fDownY = 0.0F; 
+		float fValue;
+		ImageView foBar;
+		int OriY;
+		int iHeight;
+		int iWidth;
+		float fY0;
+
+		public event EventHandler<int> Selected;
+		void OnSelected (int value)
+		{
+			var handler = Selected;
+			if (handler != null)
+				handler (this, value);
+		}
+
+
+		public override bool OnTouchEvent (MotionEvent e)
+		{
+			if((e.Action == MotionEventActions.Down) || (e.Action == MotionEventActions.Move))
+			{
+				if(this.fDownY == 0.0F)
+				{
+					this.fDownY = e.GetY();
+					this.fY0 = this.foBar.GetY();
+					return true;
+				}
+				else {
+					
+					float f1 = e.GetY() - this.fDownY + this.fY0;
+					if((f1 >= 0.0F) && (f1 <= (this.iHeight - this.iWidth)))
+					{
+						this.fValue = f1;
+					}
+					if(f1 < 0.0F)
+					{
+						this.fValue = 0.0F;
+					}
+					if(f1 > this.iHeight - this.iWidth)
+					{
+						this.fValue = this.iHeight - this.iWidth;
+					}
+
+					this.foBar.SetY(this.fValue);
+					OnSelected(this.GetValue());
+
+					this.Invalidate();
+				}
+			}
+			else if(e.Action == MotionEventActions.Up )
+			{
+				if(this.bResest)
+				{
+					this.foBar.SetY((float)OriY);
+					OnSelected(this.GetValue());
+				}
+			}
+			
+			return true;
+		}
+
+		public int GetValue()
+		{
+			var i = (int)((100.0F - this.foBar.GetY() / (this.Height - this.foBar.Height) * 100.0F) * 10);
+			return i > 1000 ? 1000 : i;
+		}
+
+		public void MoveBar(int paramInt)
+		{
+			this.fValue = ((1.0F - (paramInt - this.fMin) / (this.fMax - this.fMin)) * (this.iHeight - this.iWidth));
+			this.foBar.SetY(this.fValue);
+		}
+
+		public void SetValue(int paramInt)
+		{
+			this.fValue = ((1.0F - (paramInt - this.fMin) / (this.fMax - this.fMin)) * (this.iHeight - this.iWidth));
+		}
+
+		public void SetButtonImage(int paramInt)
+		{
+			this.foBar.SetBackgroundResource(paramInt);
+		}
+
+		public void SetCanReset(bool paramBoolean)
+		{
+			this.bResest = paramBoolean;
+		}
+
+		public void SetMaxValue(float paramFloat)
+		{
+			this.fMax = paramFloat;
+		}
+
+		public void SetMinValue(float paramFloat)
+		{
+			this.fMin = paramFloat;
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using Biblioteca.Android;
+using Xamarin.Forms;
+using Android.Content;
+using Android.OS;
+
+namespace TelveDex.Player
+{
+    public class Dependencias : IPlayer
+    {
+        public void StartPlayer()
+        {
+
+
+                var activity = (MainActivity)MainActivity.Instance;
+                var intent = new Intent(activity, typeof(PlayerActivity));
+
+                activity.StartActivity(intent);
+            
+
+        }
+
+        public void StartEmby()
+        {
+            var activity = (MainActivity)MainActivity.Instance;
+            var intent = new Intent(activity, typeof(EmbyActivity));
+            activity.StartActivity(intent);
+        }
+
+        public void CloseApp()
+        {
+            int pid = Android.OS.Process.MyPid();
+            Android.OS.Process.KillProcess(pid);
+        }
+    }
+}
