@@ -2,6 +2,7 @@ using Biblioteca.Android;
 using Xamarin.Forms;
 using Android.Content;
 using Android.OS;
+[assembly: Xamarin.Forms.Dependency(typeof(TelveDex.Player.Dependencias))]
 
 namespace TelveDex.Player
 {

@@ -2,7 +2,7 @@ using Package = Android;
 namespace TelveDex.Player
 {
 
-    [Android.App.ActivityAttribute(Label = "IpTv Player", Icon = "@drawable/icon", ScreenOrientation = global::Android.Content.PM.ScreenOrientation.Portrait)]
+    [Android.App.ActivityAttribute(Label = "IpTv Player", MainLauncher = true, Icon = "@drawable/icon", ScreenOrientation = global::Android.Content.PM.ScreenOrientation.Portrait)]
     public class MainActivity :  Xamarin.Forms.Platform.Android.FormsApplicationActivity
     {
         internal static MainActivity Instance { get; private set; }

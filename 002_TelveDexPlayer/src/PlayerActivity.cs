@@ -340,7 +340,7 @@ namespace TelveDex.Player
                     }
                 }
 
-                var bitmap = Global.GetInstance.GetImageBitmapFromUrl(iconLink) ?? Global.GetInstance.GetImageBitmapFromUrl("http://logos.quatera.com.br/0000.png");
+                var bitmap = Global.GetInstance.GetImageBitmapFromUrl(iconLink) ?? Global.GetInstance.GetImageBitmapFromUrl(Global.LogoPadrao);
 
                 if (bitmap != null) barraIcon.SetImageBitmap(bitmap);
 

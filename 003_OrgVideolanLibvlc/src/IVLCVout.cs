@@ -68,4 +68,198 @@ namespace Org.Videolan.Libvlc {
 		void SetWindowSize (int p0, int p1);
 
 	}
+
+	[global::Android.Runtime.Register ("org/videolan/libvlc/IVLCVout", DoNotGenerateAcw=true)]
+	internal class IVLCVoutInvoker : global::Java.Lang.Object, IVLCVout {
+
+		static IntPtr java_class_ref = JNIEnv.FindClass ("org/videolan/libvlc/IVLCVout");
+
+		IntPtr class_ref;
+
+		public static IVLCVout GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<IVLCVout> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+							JNIEnv.GetClassNameFromInstance (handle), "org.videolan.libvlc.IVLCVout"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IVLCVoutInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (IVLCVoutInvoker); }
+		}
+
+		IntPtr id_addCallback_Lorg_videolan_libvlc_IVLCVout_Callback_;
+		public unsafe void AddCallback (global::Org.Videolan.Libvlc.IVLCVoutCallback p0)
+		{
+			if (id_addCallback_Lorg_videolan_libvlc_IVLCVout_Callback_ == IntPtr.Zero)
+				id_addCallback_Lorg_videolan_libvlc_IVLCVout_Callback_ = JNIEnv.GetMethodID (class_ref, "addCallback", "(Lorg/videolan/libvlc/IVLCVout$Callback;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod  (Handle, id_addCallback_Lorg_videolan_libvlc_IVLCVout_Callback_, __args);
+		}
+
+		IntPtr id_areViewsAttached;
+		public unsafe bool AreViewsAttached ()
+		{
+			if (id_areViewsAttached == IntPtr.Zero)
+				id_areViewsAttached = JNIEnv.GetMethodID (class_ref, "areViewsAttached", "()Z");
+			return JNIEnv.CallBooleanMethod  (Handle, id_areViewsAttached);
+		}
+
+		IntPtr id_attachViews;
+		public unsafe void AttachViews ()
+		{
+			if (id_attachViews == IntPtr.Zero)
+				id_attachViews = JNIEnv.GetMethodID (class_ref, "attachViews", "()V");
+			JNIEnv.CallVoidMethod  (Handle, id_attachViews);
+		}
+
+		IntPtr id_detachViews;
+		public unsafe void DetachViews ()
+		{
+			if (id_detachViews == IntPtr.Zero)
+				id_detachViews = JNIEnv.GetMethodID (class_ref, "detachViews", "()V");
+			JNIEnv.CallVoidMethod  (Handle, id_detachViews);
+		}
+
+		IntPtr id_removeCallback_Lorg_videolan_libvlc_IVLCVout_Callback_;
+		public unsafe void RemoveCallback (global::Org.Videolan.Libvlc.IVLCVoutCallback p0)
+		{
+			if (id_removeCallback_Lorg_videolan_libvlc_IVLCVout_Callback_ == IntPtr.Zero)
+				id_removeCallback_Lorg_videolan_libvlc_IVLCVout_Callback_ = JNIEnv.GetMethodID (class_ref, "removeCallback", "(Lorg/videolan/libvlc/IVLCVout$Callback;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod  (Handle, id_removeCallback_Lorg_videolan_libvlc_IVLCVout_Callback_, __args);
+		}
+
+		IntPtr id_sendMouseEvent_IIII;
+		public unsafe void SendMouseEvent (int p0, int p1, int p2, int p3)
+		{
+			if (id_sendMouseEvent_IIII == IntPtr.Zero)
+				id_sendMouseEvent_IIII = JNIEnv.GetMethodID (class_ref, "sendMouseEvent", "(IIII)V");
+			JValue* __args = stackalloc JValue [4];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			__args [2] = new JValue (p2);
+			__args [3] = new JValue (p3);
+			JNIEnv.CallVoidMethod  (Handle, id_sendMouseEvent_IIII, __args);
+		}
+
+		IntPtr id_setSubtitlesSurface_Landroid_graphics_SurfaceTexture_;
+		public unsafe void SetSubtitlesSurface (global::Android.Graphics.SurfaceTexture p0)
+		{
+			if (id_setSubtitlesSurface_Landroid_graphics_SurfaceTexture_ == IntPtr.Zero)
+				id_setSubtitlesSurface_Landroid_graphics_SurfaceTexture_ = JNIEnv.GetMethodID (class_ref, "setSubtitlesSurface", "(Landroid/graphics/SurfaceTexture;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod  (Handle, id_setSubtitlesSurface_Landroid_graphics_SurfaceTexture_, __args);
+		}
+
+		IntPtr id_setSubtitlesSurface_Landroid_view_Surface_Landroid_view_SurfaceHolder_;
+		public unsafe void SetSubtitlesSurface (global::Android.Views.Surface p0, global::Android.Views.ISurfaceHolder p1)
+		{
+			if (id_setSubtitlesSurface_Landroid_view_Surface_Landroid_view_SurfaceHolder_ == IntPtr.Zero)
+				id_setSubtitlesSurface_Landroid_view_Surface_Landroid_view_SurfaceHolder_ = JNIEnv.GetMethodID (class_ref, "setSubtitlesSurface", "(Landroid/view/Surface;Landroid/view/SurfaceHolder;)V");
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod  (Handle, id_setSubtitlesSurface_Landroid_view_Surface_Landroid_view_SurfaceHolder_, __args);
+		}
+
+		IntPtr id_setSubtitlesView_Landroid_view_SurfaceView_;
+		public unsafe void SetSubtitlesView (global::Android.Views.SurfaceView p0)
+		{
+			if (id_setSubtitlesView_Landroid_view_SurfaceView_ == IntPtr.Zero)
+				id_setSubtitlesView_Landroid_view_SurfaceView_ = JNIEnv.GetMethodID (class_ref, "setSubtitlesView", "(Landroid/view/SurfaceView;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod  (Handle, id_setSubtitlesView_Landroid_view_SurfaceView_, __args);
+		}
+
+		IntPtr id_setSubtitlesView_Landroid_view_TextureView_;
+		public unsafe void SetSubtitlesView (global::Android.Views.TextureView p0)
+		{
+			if (id_setSubtitlesView_Landroid_view_TextureView_ == IntPtr.Zero)
+				id_setSubtitlesView_Landroid_view_TextureView_ = JNIEnv.GetMethodID (class_ref, "setSubtitlesView", "(Landroid/view/TextureView;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod  (Handle, id_setSubtitlesView_Landroid_view_TextureView_, __args);
+		}
+
+		IntPtr id_setVideoSurface_Landroid_graphics_SurfaceTexture_;
+		public unsafe void SetVideoSurface (global::Android.Graphics.SurfaceTexture p0)
+		{
+			if (id_setVideoSurface_Landroid_graphics_SurfaceTexture_ == IntPtr.Zero)
+				id_setVideoSurface_Landroid_graphics_SurfaceTexture_ = JNIEnv.GetMethodID (class_ref, "setVideoSurface", "(Landroid/graphics/SurfaceTexture;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod  (Handle, id_setVideoSurface_Landroid_graphics_SurfaceTexture_, __args);
+		}
+
+		IntPtr id_setVideoSurface_Landroid_view_Surface_Landroid_view_SurfaceHolder_;
+		public unsafe void SetVideoSurface (global::Android.Views.Surface p0, global::Android.Views.ISurfaceHolder p1)
+		{
+			if (id_setVideoSurface_Landroid_view_Surface_Landroid_view_SurfaceHolder_ == IntPtr.Zero)
+				id_setVideoSurface_Landroid_view_Surface_Landroid_view_SurfaceHolder_ = JNIEnv.GetMethodID (class_ref, "setVideoSurface", "(Landroid/view/Surface;Landroid/view/SurfaceHolder;)V");
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod  (Handle, id_setVideoSurface_Landroid_view_Surface_Landroid_view_SurfaceHolder_, __args);
+		}
+
+		IntPtr id_setVideoView_Landroid_view_SurfaceView_;
+		public unsafe void SetVideoView (global::Android.Views.SurfaceView p0)
+		{
+			if (id_setVideoView_Landroid_view_SurfaceView_ == IntPtr.Zero)
+				id_setVideoView_Landroid_view_SurfaceView_ = JNIEnv.GetMethodID (class_ref, "setVideoView", "(Landroid/view/SurfaceView;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod  (Handle, id_setVideoView_Landroid_view_SurfaceView_, __args);
+		}
+
+		IntPtr id_setVideoView_Landroid_view_TextureView_;
+		public unsafe void SetVideoView (global::Android.Views.TextureView p0)
+		{
+			if (id_setVideoView_Landroid_view_TextureView_ == IntPtr.Zero)
+				id_setVideoView_Landroid_view_TextureView_ = JNIEnv.GetMethodID (class_ref, "setVideoView", "(Landroid/view/TextureView;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod  (Handle, id_setVideoView_Landroid_view_TextureView_, __args);
+		}
+
+		IntPtr id_setWindowSize_II;
+		public unsafe void SetWindowSize (int p0, int p1)
+		{
+			if (id_setWindowSize_II == IntPtr.Zero)
+				id_setWindowSize_II = JNIEnv.GetMethodID (class_ref, "setWindowSize", "(II)V");
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod  (Handle, id_setWindowSize_II, __args);
+		}
+	}
 }

@@ -46,7 +46,55 @@ namespace Org.Videolan.Libvlc {
 		protected LibVLCLibVLC (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		static IntPtr id_ctor_Landroid_content_Context_Ljava_util_ArrayList_;
+		[global::Android.Runtime.Register (".ctor", "(Landroid/content/Context;Ljava/util/ArrayList;)V", "")]
+		public unsafe LibVLCLibVLC (global::Android.Content.Context p0, global::System.Collections.Generic.IList<string> p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_p1 = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				if (GetType () != typeof (LibVLCLibVLC)) {
+					SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;Ljava/util/ArrayList;)V", __args), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;Ljava/util/ArrayList;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Landroid_content_Context_Ljava_util_ArrayList_ == IntPtr.Zero)
+					id_ctor_Landroid_content_Context_Ljava_util_ArrayList_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;Ljava/util/ArrayList;)V");
+				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_Ljava_util_ArrayList_, __args), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_Ljava_util_ArrayList_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
 		static IntPtr id_ctor_Landroid_content_Context_;
+		[global::Android.Runtime.Register (".ctor", "(Landroid/content/Context;)V", "")]
+		public unsafe LibVLCLibVLC (global::Android.Content.Context p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () != typeof (LibVLCLibVLC)) {
+					SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;)V", __args), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Landroid_content_Context_ == IntPtr.Zero)
+					id_ctor_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;)V");
+				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_, __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_isReleased;
 		#pragma warning disable 0169
@@ -159,6 +207,24 @@ namespace Org.Videolan.Libvlc {
 		}
 		#pragma warning restore 0169
 
+		[global::Android.Runtime.Register ("onEventNative", "(IJF)Lorg/videolan/libvlc/LibVLC$Event;", "GetOnEventNative_IJFHandler")]
+		protected override unsafe Event OnEventNative (int p0, long p1, float p2)
+		{
+			if (id_onEventNative_IJF == IntPtr.Zero)
+				id_onEventNative_IJF = JNIEnv.GetMethodID (class_ref, "onEventNative", "(IJF)Lorg/videolan/libvlc/LibVLC$Event;");
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<Event> (JNIEnv.CallObjectMethod (Handle, id_onEventNative_IJF, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<Event> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onEventNative", "(IJF)Lorg/videolan/libvlc/LibVLC$Event;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
 		static Delegate cb_onReleaseNative;
 		#pragma warning disable 0169
 		static Delegate GetOnReleaseNativeHandler ()
@@ -191,6 +257,18 @@ namespace Org.Videolan.Libvlc {
 		}
 
 		static IntPtr id_setOnNativeCrashListener_Lorg_videolan_libvlc_LibVLC_OnNativeCrashListener_;
+		[global::Android.Runtime.Register ("setOnNativeCrashListener", "(Lorg/videolan/libvlc/LibVLC$OnNativeCrashListener;)V", "")]
+		public unsafe void SetOnNativeCrashListener (Org.Videolan.Libvlc.LibVLCLibVLC.IOnNativeCrashListener p0)
+		{
+			if (id_setOnNativeCrashListener_Lorg_videolan_libvlc_LibVLC_OnNativeCrashListener_ == IntPtr.Zero)
+				id_setOnNativeCrashListener_Lorg_videolan_libvlc_LibVLC_OnNativeCrashListener_ = JNIEnv.GetMethodID (class_ref, "setOnNativeCrashListener", "(Lorg/videolan/libvlc/LibVLC$OnNativeCrashListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod (Handle, id_setOnNativeCrashListener_Lorg_videolan_libvlc_LibVLC_OnNativeCrashListener_, __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_setUserAgent_Ljava_lang_String_Ljava_lang_String_;
 		static IntPtr id_setUserAgent_Ljava_lang_String_Ljava_lang_String_;
@@ -210,6 +288,27 @@ namespace Org.Videolan.Libvlc {
 			__this.SetUserAgent (p0, p1);
 		}
 		#pragma warning restore 0169
+
+		[global::Android.Runtime.Register ("setUserAgent", "(Ljava/lang/String;Ljava/lang/String;)V", "GetSetUserAgent_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetUserAgent (string p0, string p1)
+		{
+			if (id_setUserAgent_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_setUserAgent_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setUserAgent", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setUserAgent_Ljava_lang_String_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUserAgent", "(Ljava/lang/String;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
 
 		static Delegate cb_version;
 		#pragma warning disable 0169

@@ -1308,7 +1308,7 @@ namespace Org.Videolan.Libvlc {
 		static IntPtr id_ctor_Lorg_videolan_libvlc_LibVLC_Ljava_lang_String_;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='Media']/constructor[@name='Media' and count(parameter)=2 and parameter[1][@type='org.videolan.libvlc.LibVLC'] and parameter[2][@type='java.lang.String']]"
 		[Register (".ctor", "(Lorg/videolan/libvlc/LibVLC;Ljava/lang/String;)V", "")]
-		public unsafe MediaLibVLC (global::Org.Videolan.Libvlc.LibVLC libVLC, string path) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe MediaLibVLC (global::Org.Videolan.Libvlc.LibVLCLibVLC libVLC, string path) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
@@ -1340,7 +1340,7 @@ namespace Org.Videolan.Libvlc {
 		static IntPtr id_ctor_Lorg_videolan_libvlc_LibVLC_Ljava_io_FileDescriptor_;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='Media']/constructor[@name='Media' and count(parameter)=2 and parameter[1][@type='org.videolan.libvlc.LibVLC'] and parameter[2][@type='java.io.FileDescriptor']]"
 		[Register (".ctor", "(Lorg/videolan/libvlc/LibVLC;Ljava/io/FileDescriptor;)V", "")]
-		public unsafe MediaLibVLC (global::Org.Videolan.Libvlc.LibVLC libVLC, global::Java.IO.FileDescriptor fd) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe MediaLibVLC (global::Org.Videolan.Libvlc.LibVLCLibVLC libVLC, global::Java.IO.FileDescriptor fd) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
@@ -1400,7 +1400,7 @@ namespace Org.Videolan.Libvlc {
 		static IntPtr id_ctor_Lorg_videolan_libvlc_LibVLC_Landroid_net_Uri_;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='Media']/constructor[@name='Media' and count(parameter)=2 and parameter[1][@type='org.videolan.libvlc.LibVLC'] and parameter[2][@type='android.net.Uri']]"
 		[Register (".ctor", "(Lorg/videolan/libvlc/LibVLC;Landroid/net/Uri;)V", "")]
-		public unsafe MediaLibVLC (global::Org.Videolan.Libvlc.LibVLC libVLC, global::Android.Net.Uri uri) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe MediaLibVLC (global::Org.Videolan.Libvlc.LibVLCLibVLC libVLC, global::Android.Net.Uri uri) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
@@ -1650,6 +1650,25 @@ namespace Org.Videolan.Libvlc {
 #pragma warning restore 0169
 
 		static IntPtr id_addOption_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='Media']/method[@name='addOption' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("addOption", "(Ljava/lang/String;)V", "GetAddOption_Ljava_lang_String_Handler")]
+		public virtual unsafe void AddOption (string p0)
+		{
+			if (id_addOption_Ljava_lang_String_ == IntPtr.Zero)
+				id_addOption_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "addOption", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_addOption_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addOption", "(Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 
 		static Delegate cb_addSlave_Lorg_videolan_libvlc_Media_Slave_;
 #pragma warning disable 0169
@@ -1669,6 +1688,23 @@ namespace Org.Videolan.Libvlc {
 #pragma warning restore 0169
 
 		static IntPtr id_addSlave_Lorg_videolan_libvlc_Media_Slave_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='Media']/method[@name='addSlave' and count(parameter)=1 and parameter[1][@type='org.videolan.libvlc.Media.Slave']]"
+		[Register ("addSlave", "(Lorg/videolan/libvlc/Media$Slave;)V", "GetAddSlave_Lorg_videolan_libvlc_Media_Slave_Handler")]
+		public virtual unsafe void AddSlave (global::Org.Videolan.Libvlc.MediaLibVLC.Slave p0)
+		{
+			if (id_addSlave_Lorg_videolan_libvlc_Media_Slave_ == IntPtr.Zero)
+				id_addSlave_Lorg_videolan_libvlc_Media_Slave_ = JNIEnv.GetMethodID (class_ref, "addSlave", "(Lorg/videolan/libvlc/Media$Slave;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_addSlave_Lorg_videolan_libvlc_Media_Slave_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addSlave", "(Lorg/videolan/libvlc/Media$Slave;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_clearSlaves;
 #pragma warning disable 0169
@@ -1720,6 +1756,23 @@ namespace Org.Videolan.Libvlc {
 #pragma warning restore 0169
 
 		static IntPtr id_getMeta_I;
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='Media']/method[@name='getMeta' and count(parameter)=1 and parameter[1][@type='int']]"
+		[Register ("getMeta", "(I)Ljava/lang/String;", "GetGetMeta_IHandler")]
+		public virtual unsafe string GetMeta (int p0)
+		{
+			if (id_getMeta_I == IntPtr.Zero)
+				id_getMeta_I = JNIEnv.GetMethodID (class_ref, "getMeta", "(I)Ljava/lang/String;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getMeta_I, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMeta", "(I)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 
 		static Delegate cb_getSlaves;
 #pragma warning disable 0169
@@ -1804,6 +1857,23 @@ namespace Org.Videolan.Libvlc {
 #pragma warning restore 0169
 
 		static IntPtr id_getTrack_I;
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='Media']/method[@name='getTrack' and count(parameter)=1 and parameter[1][@type='int']]"
+		[Register ("getTrack", "(I)Lorg/videolan/libvlc/Media$Track;", "GetGetTrack_IHandler")]
+		public virtual unsafe global::Org.Videolan.Libvlc.MediaLibVLC.Track GetTrack (int p0)
+		{
+			if (id_getTrack_I == IntPtr.Zero)
+				id_getTrack_I = JNIEnv.GetMethodID (class_ref, "getTrack", "(I)Lorg/videolan/libvlc/Media$Track;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Org.Videolan.Libvlc.MediaLibVLC.Track> (JNIEnv.CallObjectMethod  (Handle, id_getTrack_I, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Org.Videolan.Libvlc.MediaLibVLC.Track> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTrack", "(I)Lorg/videolan/libvlc/Media$Track;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 
 		static IntPtr id_locationFromUri_Landroid_net_Uri_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='Media']/method[@name='locationFromUri' and count(parameter)=1 and parameter[1][@type='android.net.Uri']]"
@@ -1837,6 +1907,25 @@ namespace Org.Videolan.Libvlc {
 #pragma warning restore 0169
 
 		static IntPtr id_onEventNative_IJF;
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='Media']/method[@name='onEventNative' and count(parameter)=3 and parameter[1][@type='int'] and parameter[2][@type='long'] and parameter[3][@type='float']]"
+		[Register ("onEventNative", "(IJF)Lorg/videolan/libvlc/Media$Event;", "GetOnEventNative_IJFHandler")]
+		protected override unsafe global::Org.Videolan.Libvlc.MediaLibVLC.Event OnEventNative (int p0, long p1, float p2)
+		{
+			if (id_onEventNative_IJF == IntPtr.Zero)
+				id_onEventNative_IJF = JNIEnv.GetMethodID (class_ref, "onEventNative", "(IJF)Lorg/videolan/libvlc/Media$Event;");
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Org.Videolan.Libvlc.MediaLibVLC.Event> (JNIEnv.CallObjectMethod  (Handle, id_onEventNative_IJF, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Org.Videolan.Libvlc.MediaLibVLC.Event> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onEventNative", "(IJF)Lorg/videolan/libvlc/Media$Event;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 
 		static Delegate cb_onReleaseNative;
 #pragma warning disable 0169
@@ -1921,6 +2010,23 @@ namespace Org.Videolan.Libvlc {
 #pragma warning restore 0169
 
 		static IntPtr id_parse_I;
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='Media']/method[@name='parse' and count(parameter)=1 and parameter[1][@type='int']]"
+		[Register ("parse", "(I)Z", "GetInvokeParse_IHandler")]
+		public virtual unsafe bool InvokeParse (int p0)
+		{
+			if (id_parse_I == IntPtr.Zero)
+				id_parse_I = JNIEnv.GetMethodID (class_ref, "parse", "(I)Z");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_parse_I, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(I)Z"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_parseAsync;
 #pragma warning disable 0169
@@ -1972,6 +2078,23 @@ namespace Org.Videolan.Libvlc {
 #pragma warning restore 0169
 
 		static IntPtr id_parseAsync_I;
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='Media']/method[@name='parseAsync' and count(parameter)=1 and parameter[1][@type='int']]"
+		[Register ("parseAsync", "(I)Z", "GetParseAsync_IHandler")]
+		public virtual unsafe bool ParseAsync (int p0)
+		{
+			if (id_parseAsync_I == IntPtr.Zero)
+				id_parseAsync_I = JNIEnv.GetMethodID (class_ref, "parseAsync", "(I)Z");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_parseAsync_I, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parseAsync", "(I)Z"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_parseAsync_II;
 #pragma warning disable 0169
@@ -1990,6 +2113,24 @@ namespace Org.Videolan.Libvlc {
 #pragma warning restore 0169
 
 		static IntPtr id_parseAsync_II;
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='Media']/method[@name='parseAsync' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='int']]"
+		[Register ("parseAsync", "(II)Z", "GetParseAsync_IIHandler")]
+		public virtual unsafe bool ParseAsync (int p0, int p1)
+		{
+			if (id_parseAsync_II == IntPtr.Zero)
+				id_parseAsync_II = JNIEnv.GetMethodID (class_ref, "parseAsync", "(II)Z");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_parseAsync_II, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parseAsync", "(II)Z"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_setDefaultMediaPlayerOptions;
 #pragma warning disable 0169
@@ -2041,6 +2182,24 @@ namespace Org.Videolan.Libvlc {
 #pragma warning restore 0169
 
 		static IntPtr id_setHWDecoderEnabled_ZZ;
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='Media']/method[@name='setHWDecoderEnabled' and count(parameter)=2 and parameter[1][@type='boolean'] and parameter[2][@type='boolean']]"
+		[Register ("setHWDecoderEnabled", "(ZZ)V", "GetSetHWDecoderEnabled_ZZHandler")]
+		public virtual unsafe void SetHWDecoderEnabled (bool p0, bool p1)
+		{
+			if (id_setHWDecoderEnabled_ZZ == IntPtr.Zero)
+				id_setHWDecoderEnabled_ZZ = JNIEnv.GetMethodID (class_ref, "setHWDecoderEnabled", "(ZZ)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setHWDecoderEnabled_ZZ, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHWDecoderEnabled", "(ZZ)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_subItems;
 #pragma warning disable 0169

@@ -430,7 +430,7 @@ namespace Org.Videolan.Libvlc
 		static IntPtr id_ctor_Lorg_videolan_libvlc_LibVLC_;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.videolan.libvlc']/class[@name='MediaList']/constructor[@name='MediaList' and count(parameter)=1 and parameter[1][@type='org.videolan.libvlc.LibVLC']]"
 		[Register(".ctor", "(Lorg/videolan/libvlc/LibVLC;)V", "")]
-		public unsafe MediaList(global::Org.Videolan.Libvlc.LibVLC p0) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe MediaList(global::Org.Videolan.Libvlc.LibVLCLibVLC p0) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;

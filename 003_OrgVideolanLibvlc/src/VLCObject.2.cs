@@ -123,5 +123,21 @@ namespace Org.Videolan.Libvlc {
 			}
 		}
 
+		static IntPtr id_onEventNative_IJF;
+		[Register ("onEventNative", "(IJF)Lorg/videolan/libvlc/VLCEvent;", "GetOnEventNative_IJFHandler")]
+		protected override unsafe VLCEvent OnEventNative (int p0, long p1, float p2)
+		{
+			if (id_onEventNative_IJF == IntPtr.Zero)
+				id_onEventNative_IJF = JNIEnv.GetMethodID (class_ref, "onEventNative", "(IJF)Lorg/videolan/libvlc/VLCEvent;");
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				return global::Java.Lang.Object.GetObject<VLCEvent> (JNIEnv.CallObjectMethod  (Handle, id_onEventNative_IJF, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
 	}
 }

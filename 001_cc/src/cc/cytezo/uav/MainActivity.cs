@@ -1131,7 +1131,7 @@ namespace cc.cytezo.uav
                     mLibVLC = new LibVLCLibVLC(this);
                     var version = mLibVLC.Version();
                     mMediaPlayer = new MediaExPlayer(mLibVLC);
-                    var media = new Org.Videolan.Libvlc.MediaLibVLC(mLibVLC, Android.Net.Uri.Parse("rtsp://192.168.252.1/stream2"));
+                    var media = new Org.Videolan.Libvlc.MediaLibVLC(mLibVLC, Android.Net.Uri.Parse("rtsp://" + Global.IP + "/stream2"));
                     media.AddOption(":network-caching=800");
                     var vou = mMediaPlayer.VLCVout;
                     vou.SetVideoView(mSurfaceView);

@@ -9,11 +9,11 @@ namespace cc.cytezo.uav
         {
         }
 
-        public MediaExPlayer(LibVLC p0) : base(p0)
+        public MediaExPlayer(LibVLCLibVLC p0) : base(p0)
         {
         }
 
-        public MediaExPlayer(Media p0) : base(p0)
+        public MediaExPlayer(MediaLibVLC p0) : base(p0)
         {
         }
 

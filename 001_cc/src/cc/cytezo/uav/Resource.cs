@@ -444,6 +444,159 @@ namespace cc.cytezo.uav
 			// aapt resource value: 0x7f020089
 			public const int zh7 = 2130837641;
 			
+			// aapt resource value: 0x7f02008a
+			public const int BTN_Cancel = 2130837642;
+			
+			// aapt resource value: 0x7f02008b
+			public const int BTN_Confirm = 2130837643;
+			
+			// aapt resource value: 0x7f02008c
+			public const int E_BTN_Cancel = 2130837644;
+			
+			// aapt resource value: 0x7f02008d
+			public const int E_BTN_Confirm = 2130837645;
+			
+			// aapt resource value: 0x7f02008e
+			public const int GPS5扩展 = 2130837646;
+			
+			// aapt resource value: 0x7f02008f
+			public const int _0001拿圆心 = 2130837647;
+			
+			// aapt resource value: 0x7f020090
+			public const int _0002圆心与半径底 = 2130837648;
+			
+			// aapt resource value: 0x7f020091
+			public const int _0006遥杆背景 = 2130837649;
+			
+			// aapt resource value: 0x7f020092
+			public const int _001一键起飞 = 2130837650;
+			
+			// aapt resource value: 0x7f020093
+			public const int _001一键降落 = 2130837651;
+			
+			// aapt resource value: 0x7f020094
+			public const int _001一键降落1 = 2130837652;
+			
+			// aapt resource value: 0x7f020095
+			public const int _001上锁 = 2130837653;
+			
+			// aapt resource value: 0x7f020096
+			public const int _001定点 = 2130837654;
+			
+			// aapt resource value: 0x7f020097
+			public const int _001定点1 = 2130837655;
+			
+			// aapt resource value: 0x7f020098
+			public const int _001定高 = 2130837656;
+			
+			// aapt resource value: 0x7f020099
+			public const int _001定高1 = 2130837657;
+			
+			// aapt resource value: 0x7f02009a
+			public const int _001录制 = 2130837658;
+			
+			// aapt resource value: 0x7f02009b
+			public const int _001录制1 = 2130837659;
+			
+			// aapt resource value: 0x7f02009c
+			public const int _001拍照 = 2130837660;
+			
+			// aapt resource value: 0x7f02009d
+			public const int _001拿半径 = 2130837661;
+			
+			// aapt resource value: 0x7f02009e
+			public const int _001环绕 = 2130837662;
+			
+			// aapt resource value: 0x7f02009f
+			public const int _001环绕1 = 2130837663;
+			
+			// aapt resource value: 0x7f0200a0
+			public const int _001解锁 = 2130837664;
+			
+			// aapt resource value: 0x7f0200a1
+			public const int _001设置 = 2130837665;
+			
+			// aapt resource value: 0x7f0200a2
+			public const int _001跟随 = 2130837666;
+			
+			// aapt resource value: 0x7f0200a3
+			public const int _001跟随1 = 2130837667;
+			
+			// aapt resource value: 0x7f0200a4
+			public const int _001轨迹 = 2130837668;
+			
+			// aapt resource value: 0x7f0200a5
+			public const int _001轨迹1 = 2130837669;
+			
+			// aapt resource value: 0x7f0200a6
+			public const int _001返航 = 2130837670;
+			
+			// aapt resource value: 0x7f0200a7
+			public const int _004多点获取 = 2130837671;
+			
+			// aapt resource value: 0x7f0200a8
+			public const int acceleration_off = 2130837672;
+			
+			// aapt resource value: 0x7f0200a9
+			public const int acceleration_on = 2130837673;
+			
+			// aapt resource value: 0x7f0200aa
+			public const int baro_off = 2130837674;
+			
+			// aapt resource value: 0x7f0200ab
+			public const int baro_on = 2130837675;
+			
+			// aapt resource value: 0x7f0200ac
+			public const int field_off = 2130837676;
+			
+			// aapt resource value: 0x7f0200ad
+			public const int field_on = 2130837677;
+			
+			// aapt resource value: 0x7f0200ae
+			public const int gyroscope_off = 2130837678;
+			
+			// aapt resource value: 0x7f0200af
+			public const int gyroscope_on = 2130837679;
+			
+			// aapt resource value: 0x7f0200b0
+			public const int joy_back = 2130837680;
+			
+			// aapt resource value: 0x7f0200b1
+			public const int joy_fore = 2130837681;
+			
+			// aapt resource value: 0x7f0200b2
+			public const int reburn_black = 2130837682;
+			
+			// aapt resource value: 0x7f0200b3
+			public const int reburn_white = 2130837683;
+			
+			// aapt resource value: 0x7f0200b4
+			public const int wifi_status = 2130837684;
+			
+			// aapt resource value: 0x7f0200b5
+			public const int 卫星2 = 2130837685;
+			
+			// aapt resource value: 0x7f0200b6
+			public const int 摇杆 = 2130837686;
+			
+			// aapt resource value: 0x7f0200b7
+			public const int 摇杆背景大 = 2130837687;
+			
+			// aapt resource value: 0x7f0200b8
+			public const int 气压计2 = 2130837688;
+			
+			// aapt resource value: 0x7f0200b9
+			public const int 电池 = 2130837689;
+			
+			// aapt resource value: 0x7f0200ba
+			public const int 老虎头 = 2130837690;
+			
+			// aapt resource value: 0x7f0200bb
+			public const int 距离2 = 2130837691;
+			
+			// aapt resource value: 0x7f0200bc
+			public const int 高度 = 2130837692;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -493,6 +646,16 @@ namespace cc.cytezo.uav
 			
 			public const int textSub2 = 2131099665;
 			
+			public const int clibrationButtomLeft = 2131099666;
+			
+			public const int clibrationButtomRight = 2131099667;
+			
+			public const int root = 2131099668;
+			
+			public const int surface = 2131099669;
+			
+			public const int uv_testself_frame = 2131099670;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -515,6 +678,8 @@ namespace cc.cytezo.uav
 			public const int Splash = 2130903043;
 			
 			public const int TestSelf = 2130903044;
+			
+			public const int main = 2130903045;
 			
 			static Layout()
 			{
@@ -584,6 +749,62 @@ namespace cc.cytezo.uav
 			public const int Zh_Unconnected = 2130968587;
 			
 			public const int Zh_Unlock = 2130968584;
+			
+			public const int TakeOff = 2130968604;
+			
+			public const int Locked = 2130968605;
+			
+			public const int Unlock = 2130968606;
+			
+			public const int Return = 2130968607;
+			
+			public const int Connected = 2130968608;
+			
+			public const int Unconnected = 2130968609;
+			
+			public const int ModeFollowing = 2130968610;
+			
+			public const int ModeAltitude = 2130968611;
+			
+			public const int ModePosition = 2130968612;
+			
+			public const int ModeSurrounding = 2130968613;
+			
+			public const int ModeOrbit = 2130968614;
+			
+			public const int BatteryLow = 2130968615;
+			
+			public const int GPSLow = 2130968616;
+			
+			public const int MagneticInterference = 2130968617;
+			
+			public const int E_TakeOff = 2130968618;
+			
+			public const int E_Locked = 2130968619;
+			
+			public const int E_Unlock = 2130968620;
+			
+			public const int E_Return = 2130968621;
+			
+			public const int E_Connected = 2130968622;
+			
+			public const int E_Unconnected = 2130968623;
+			
+			public const int E_ModeFollowing = 2130968624;
+			
+			public const int E_ModeAltitude = 2130968625;
+			
+			public const int E_ModePosition = 2130968626;
+			
+			public const int E_ModeSurrounding = 2130968627;
+			
+			public const int E_ModeOrbit = 2130968628;
+			
+			public const int E_BatteryLow = 2130968629;
+			
+			public const int E_GPSLow = 2130968630;
+			
+			public const int E_MagneticInterference = 2130968631;
 			
 			static String()
 			{

@@ -1,0 +1,9 @@
+namespace Biblioteca.Android
+{
+    public interface IPlayer
+    {
+        void StartPlayer();
+        void StartEmby();
+        void CloseApp();
+    }
+}

@@ -1,0 +1,51 @@
+// Stand-in for libVLC's org.videolan.libvlc.IVLCVout and AWindow: the video output's views or surfaces, attached or not.
+using System.Collections.Generic;
+using Android.Graphics;
+using Android.Views;
+
+namespace org.videolan.libvlc
+{
+    public interface IVLCVout { }
+
+    public class AWindow : IVLCVout
+    {
+        readonly MediaPlayer player;
+        readonly List<object> callbacks = new List<object>();
+        object video, subtitles;
+        bool attached;
+        int width, height;
+
+        internal AWindow(MediaPlayer player) { this.player = player; }
+
+        public void setVideoView(SurfaceView view) => video = view;
+        public void setVideoView(TextureView view) => video = view;
+        public void setVideoSurface(Surface surface, ISurfaceHolder holder) => video = surface;
+        public void setVideoSurface(SurfaceTexture texture) => video = texture;
+        public void setSubtitlesView(SurfaceView view) => subtitles = view;
+        public void setSubtitlesView(TextureView view) => subtitles = view;
+        public void setSubtitlesSurface(Surface surface, ISurfaceHolder holder) => subtitles = surface;
+        public void setSubtitlesSurface(SurfaceTexture texture) => subtitles = texture;
+        public void setWindowSize(int width, int height) { this.width = width; this.height = height; }
+        public void addCallback(object callback) { lock (callbacks) callbacks.Add(callback); }
+        public void removeCallback(object callback) { lock (callbacks) callbacks.Remove(callback); }
+        // Mouse events go to a video output's menus; with nothing decoded there is none to take them.
+        public void sendMouseEvent(int action, int button, int x, int y) { }
+        public bool areViewsAttached() => attached;
+
+        public void attachViews()
+        {
+            if (video == null) throw new System.InvalidOperationException("IllegalStateException: no video surface set");
+            attached = true;
+            player.ViewsChanged();
+        }
+
+        public void detachViews()
+        {
+            if (!attached) return;
+            attached = false;
+            player.ViewsChanged();
+        }
+
+        internal int viewsAttached() => attached ? (subtitles == null ? 1 : 2) : 0;
+    }
+}
