@@ -42,13 +42,13 @@ namespace TelveDex.Player
                     Canal = linhas[i].Substring(linhas[i].IndexOf(',', Math.Max(0, linhas[i].LastIndexOf('"'))) + 1).Trim(),
                     Icon = Atributo(linhas[i], "tvg-logo"),
                     Link = linhas[i + 1],
-                    Programas = guia.Where(p => id != "" && (string)p.Attribute("channel") == id).Select(p => new Programas
+                    Programas = guia.Where(p => id != "" && (string)p.Attribute("channel") == id).Select(p => (p, Start: Hora(p, "start"), Stop: Hora(p, "stop"))).Select(x => new Programas
                     {
-                        Start = Hora(p, "start"),
-                        Stop = Hora(p, "stop"),
-                        Tamanho = (int)(Hora(p, "stop") - Hora(p, "start")).TotalMinutes,
-                        Titulo = (string)p.Element("title"),
-                        Descricao = (string)p.Element("desc")
+                        Start = x.Start,
+                        Stop = x.Stop,
+                        Tamanho = (int)(x.Stop - x.Start).TotalMinutes,
+                        Titulo = (string)x.p.Element("title"),
+                        Descricao = (string)x.p.Element("desc")
                     }).OrderBy(p => p.Start).ToList()
                 });
             }

@@ -23,9 +23,6 @@ for (int i = 1; i + 1 < args.Length; i += 2)
     if (member is FieldInfo field) field.SetValue(null, value); else ((PropertyInfo)member).SetValue(null, value);
     Console.WriteLine($"set {name} = {value}");
 }
-var idNames = app.GetTypes().Where(t => t.FullName.EndsWith(".Resource+Id")).SelectMany(t => t.GetFields())
-    .GroupBy(fi => fi.GetValue(null)).ToDictionary(g => (int)g.Key, g => g.First().Name);
-
 Launcher.Exit += () => { Console.WriteLine("app exited"); Environment.Exit(0); };
 Launcher.Start(app);
 Console.WriteLine("started, " + State());
@@ -100,7 +97,7 @@ string Screen()
             Console.WriteLine("dialog" + (Phone.Dialog is AlertDialog d ? $" \"{d.Title}\": {d.Message?.Replace("\r\n", " ").Replace('\n', ' ')}" : ""));
         if (i == views.Count) break;
         var (v, depth) = views[i];
-        Console.WriteLine($"{i,3} {new string(' ', depth * 2)}{(idNames.TryGetValue(v.Id, out var id) ? id + " " : "")}{v.GetType().Name}"
+        Console.WriteLine($"{i,3} {new string(' ', depth * 2)}{(v.Id == View.NoId ? "" : v.Context.Resources.GetResourceEntryName(v.Id) + " ")}{v.GetType().Name}"
             + (v is TextView t ? $" \"{t.Text}\"" : "") + $" {v.Visibility}{(v.Enabled ? "" : " disabled")}"
             + (v.BackgroundName != null ? " bg=" + v.BackgroundName : ""));
     }

@@ -1,24 +1,25 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace MavLinkNet
 {
 	// MAVLink v1 frame: 0xFE, len, seq, sys, comp, msgid, payload, CRC-16/MCRF4XX (bytes 1..end + CRC extra).
 	public static class MavLinkPacket
 	{
-		static readonly Dictionary<byte, Func<UasMessage>> Messages = new Dictionary<byte, Func<UasMessage>>
+		static readonly Dictionary<byte, Func<UasMessage>> Messages = new Func<UasMessage>[]
 		{
-			{ 0, () => new UasHeartbeat() },
-			{ 69, () => new UasManualControl() },
-			{ 253, () => new UasStatustext() },
-			{ 150, () => new UasSysStatusCut() },
-			{ 151, () => new UasGpsRawIntCut() },
-			{ 152, () => new UasGlobalPositionIntCut() },
-			{ 153, () => new UasSensorsStatus() },
-			{ 154, () => new UasCommand() },
-			{ 155, () => new UasPhonePosition() },
-		};
+			() => new UasHeartbeat(),
+			() => new UasManualControl(),
+			() => new UasStatustext(),
+			() => new UasSysStatusCut(),
+			() => new UasGpsRawIntCut(),
+			() => new UasGlobalPositionIntCut(),
+			() => new UasSensorsStatus(),
+			() => new UasCommand(),
+			() => new UasPhonePosition(),
+		}.ToDictionary(create => create().MessageId);
 
 		public static byte[] GetBytes(UasMessage message, byte sequence, byte systemId)
 		{
