@@ -1,6 +1,7 @@
-// Stand-in for libVLC's org.videolan.libvlc.IVLCVout and AWindow: the video output's views or surfaces, attached or not.
+// Stand-in for libVLC's org.videolan.libvlc.IVLCVout and AWindow: the video output's views or surfaces, attached or not, and the callbacks told of them.
 using System.Collections.Generic;
 using Android.Graphics;
+using Android.Runtime;
 using Android.Views;
 
 namespace org.videolan.libvlc
@@ -36,6 +37,7 @@ namespace org.videolan.libvlc
         {
             if (video == null) throw new System.InvalidOperationException("IllegalStateException: no video surface set");
             attached = true;
+            Surfaces("onSurfacesCreated");
             player.ViewsChanged();
         }
 
@@ -44,6 +46,15 @@ namespace org.videolan.libvlc
             if (!attached) return;
             attached = false;
             player.ViewsChanged();
+            Surfaces("onSurfacesDestroyed");
+        }
+
+        // Each IVLCVout.Callback hears that the surfaces were created or destroyed.
+        void Surfaces(string name)
+        {
+            object[] all;
+            lock (callbacks) all = callbacks.ToArray();
+            foreach (var callback in all) JNIEnv.CallVirtual(callback, name, "(Lorg/videolan/libvlc/IVLCVout;)V", this);
         }
 
         internal int viewsAttached() => attached ? (subtitles == null ? 1 : 2) : 0;

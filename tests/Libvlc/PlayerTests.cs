@@ -4,6 +4,7 @@ using System.IO;
 using Android.App;
 using Android.Views;
 using Org.Videolan.Libvlc;
+using Org.Videolan.Libvlc.Util;
 using Xunit;
 
 namespace Tests.Libvlc
@@ -19,6 +20,15 @@ namespace Tests.Libvlc
                 Events.Add((p0, p1));
                 return base.OnEventNative(p0, p1, p2);
             }
+        }
+
+        class SurfacesCallback : Java.Lang.Object, IVLCVoutCallback
+        {
+            public readonly List<(string, IVLCVout)> Heard = new List<(string, IVLCVout)>();
+            public void OnSurfacesCreated(IVLCVout p0) => Heard.Add(("created", p0));
+            public void OnSurfacesDestroyed(IVLCVout p0) => Heard.Add(("destroyed", p0));
+            public void OnNewLayout(IVLCVout p0, int p1, int p2, int p3, int p4, int p5, int p6) { }
+            public void OnHardwareAccelerationError(IVLCVout p0) { }
         }
 
         static readonly Activity context = new Activity();
@@ -40,6 +50,28 @@ namespace Tests.Libvlc
 
             Assert.Equal(new[] { (MediaPlayer.Event.Opening, 0L), (MediaPlayer.Event.Playing, 0L), (MediaPlayer.Event.Vout, 1L), (MediaPlayer.Event.Stopped, 0L) }, player.Events);
             Assert.Equal(MediaLibVLC.State.Stopped, media.GetState());
+        }
+
+        [Fact]
+        public void AVoutCallbackHearsSurfacesCreatedOnAttachAndDestroyedOnDetach()
+        {
+            var vout = new MediaPlayer(libVLC).VLCVout;
+            var callback = new SurfacesCallback();
+            vout.AddCallback(callback);
+            vout.SetVideoView(new SurfaceView(context));
+
+            vout.AttachViews();
+            vout.DetachViews();
+
+            Assert.Equal(new[] { ("created", vout), ("destroyed", vout) }, callback.Heard);
+        }
+
+        [Fact]
+        public void DeviceQueriesAnswerAmongTheDecodersAndOutputsThereAre()
+        {
+            Assert.Equal(new[] { "UNKNOWN", "NONE", "OMX", "MEDIACODEC", "ALL" }, Array.ConvertAll(HWDecoderUtil.Decoder.Values(), d => d.ToString()));
+            Assert.Contains(HWDecoderUtil.DecoderFromDevice, HWDecoderUtil.Decoder.Values());
+            Assert.Contains(HWDecoderUtil.AudioOutputFromDevice, HWDecoderUtil.AudioOutput.Values());
         }
 
         [Fact]

@@ -120,7 +120,6 @@ namespace Android.App
         public string Title { get; private set; }
         public string Message { get; private set; }
         public IList<Button> Buttons => buttons.Values.ToList();
-        public Button GetButton(int whichButton) => buttons.GetValueOrDefault(whichButton);
 
         public class Builder : Java.Lang.Object
         {
@@ -131,7 +130,6 @@ namespace Android.App
             public Builder SetCancelable(bool cancelable) { dialog.SetCancelable(cancelable); return this; }
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => Add(DialogButtonType.Positive, text, handler);
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => Add(DialogButtonType.Negative, text, handler);
-            public AlertDialog Create() => dialog;
             public AlertDialog Show() { dialog.Show(); return dialog; }
 
             Builder Add(DialogButtonType which, string text, EventHandler<DialogClickEventArgs> handler)

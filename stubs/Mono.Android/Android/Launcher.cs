@@ -23,7 +23,6 @@ namespace Android.App
         public static Assembly AppAssembly { get; private set; }
         public static bool Exited { get; private set; }
         public static event Action Exit;
-        public static IReadOnlyList<Activity> Activities => stack.ToList();
         public static Activity Current => stack.LastOrDefault();
         public static bool IsUiThread => Thread.CurrentThread == ui;
 
@@ -153,12 +152,11 @@ namespace Android.App
         internal static readonly List<ILocationListener> Listeners = new List<ILocationListener>();
 
         public static Dialog Dialog => Dialogs.LastOrDefault();
-        public static Location Location { get; private set; }
 
         public static void SetLocation(double latitude, double longitude) => Launcher.Post(() =>
         {
-            Location = new Location(LocationManager.GpsProvider) { Latitude = latitude, Longitude = longitude };
-            if (GpsEnabled) foreach (var listener in Listeners.ToList()) listener.OnLocationChanged(Location);
+            var location = new Location(LocationManager.GpsProvider) { Latitude = latitude, Longitude = longitude };
+            if (GpsEnabled) foreach (var listener in Listeners.ToList()) listener.OnLocationChanged(location);
         });
 
         public static void Reset() { WifiConnected = GpsEnabled = true; WidthPixels = 1920; HeightPixels = 1080; Density = 3; }
@@ -166,7 +164,6 @@ namespace Android.App
         internal static void Clear()
         {
             Toasts.Clear(); Sounds.Clear(); Intents.Clear(); Vibrations.Clear(); Dialogs.Clear(); Listeners.Clear();
-            Location = null;
         }
     }
 }

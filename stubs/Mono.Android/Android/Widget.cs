@@ -55,10 +55,6 @@ namespace Android.Widget
         public Orientation Orientation { get; set; }
     }
 
-    public class RelativeLayout : ViewGroup { public RelativeLayout(Context context) : base(context) { } }
-
-    public class ScrollView : FrameLayout { public ScrollView(Context context) : base(context) { } }
-
     // 列表的每一行由 adapter.GetView 建出来，成为 ListView 的子控件
     public class ListView : ViewGroup
     {

@@ -141,11 +141,15 @@ namespace Android.Runtime
 
         static MethodBase Resolve(Type cls, string name, string sig)
         {
+            if (cls.IsEnum && name == "values") return typeof(JNIEnv).GetMethod(nameof(Values), Declared).MakeGenericMethod(cls);
             for (var t = cls; t != null; t = name == "<init>" ? null : t.BaseType)
                 foreach (var m in name == "<init>" ? t.GetConstructors() : (MethodBase[])t.GetMethods(Declared))
                     if ((name == "<init>" || m.Name == name) && SameParams(m.GetParameters(), sig)) return m;
             throw new MissingMethodException("NoSuchMethodError: " + cls.FullName + "." + name + sig);
         }
+
+        // A Java enum's values(), which its compiler writes: the constants in order.
+        static T[] Values<T>() where T : struct, Enum => Enum.GetValues<T>();
 
         static FieldInfo Field(Type cls, string name)
         {
