@@ -30,9 +30,12 @@ namespace TelveDex.Player
         {
             if (_guia != null) return _guia;
             var web = new WebClient();
-            var guia = XDocument.Parse(web.DownloadString(GuiaUrl)).Root.Elements("programme").ToList();
-            var canais = new List<Canais>();
             var linhas = web.DownloadString(ListaUrl).Split('\n').Select(l => l.Trim()).Where(l => l != "").ToList();
+            List<XElement> guia;
+            // Um guia que não pode ser lido deixa os canais sem programas
+            try { guia = XDocument.Parse(web.DownloadString(GuiaUrl)).Root.Elements("programme").ToList(); }
+            catch (Exception) { guia = new List<XElement>(); }
+            var canais = new List<Canais>();
             for (var i = 0; i < linhas.Count - 1; i++)
             {
                 if (!linhas[i].StartsWith("#EXTINF")) continue;
@@ -41,7 +44,7 @@ namespace TelveDex.Player
                 {
                     Canal = linhas[i].Substring(linhas[i].IndexOf(',', Math.Max(0, linhas[i].LastIndexOf('"'))) + 1).Trim(),
                     Icon = Atributo(linhas[i], "tvg-logo"),
-                    Link = linhas[i + 1],
+                    Link = linhas.Skip(i + 1).FirstOrDefault(l => !l.StartsWith("#")),
                     Programas = guia.Where(p => id != "" && (string)p.Attribute("channel") == id).Select(p => (p, Start: Hora(p, "start"), Stop: Hora(p, "stop"))).Select(x => new Programas
                     {
                         Start = x.Start,
@@ -58,7 +61,7 @@ namespace TelveDex.Player
         private static string Atributo(string linha, string nome) => Regex.Match(linha, nome + "=\"([^\"]*)\"").Groups[1].Value;
 
         private static DateTime Hora(XElement programa, string nome) =>
-            DateTimeOffset.ParseExact((string)programa.Attribute(nome), "yyyyMMddHHmmss zzz", CultureInfo.InvariantCulture).LocalDateTime;
+            DateTimeOffset.ParseExact((string)programa.Attribute(nome), new[] { "yyyyMMddHHmmss zzz", "yyyyMMddHHmmss" }, CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal).LocalDateTime;
 
         public List<string> GetListaCanaisLink() => GetGuia().Select(c => c.Link).ToList();
 

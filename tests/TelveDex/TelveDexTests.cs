@@ -26,11 +26,12 @@ namespace Tests.TelveDex
 			string Arquivo(string nome, string texto) { File.WriteAllText(Path.Combine(pasta, nome), texto); return Path.Combine(pasta, nome); }
 			var logo = Path.Combine(pasta, "logo.png");
 			using (var png = File.Create(logo)) typeof(MainActivity).Assembly.GetManifestResourceStream("Resources/drawable/icon.png").CopyTo(png);
-			string Hora(int min) => Agora.AddMinutes(min).ToString("yyyyMMddHHmmss") + " +0000";
+			// Gama: horas sem fuso (UTC) e uma linha #EXTGRP antes do endereço
+			string Hora(string c, int min) => Agora.AddMinutes(min).ToString("yyyyMMddHHmmss") + (c == "Gama" ? "" : " +0000");
 			Global.ListaUrl = Arquivo("lista.m3u", "#EXTM3U\n" + string.Concat(Canais.Select(c =>
-				$"#EXTINF:-1 tvg-id=\"{c}.br\" tvg-logo=\"{logo}\",{c} TV\n{Link(c)}\n")));
+				$"#EXTINF:-1 tvg-id=\"{c}.br\" tvg-logo=\"{logo}\",{c} TV\n{(c == "Gama" ? "#EXTGRP:Filmes\n" : "")}{Link(c)}\n")));
 			Global.GuiaUrl = Arquivo("guia.xml", "<tv>" + string.Concat(Canais.SelectMany(c => new[] { "Antes", "Agora", "Depois", "Tarde" }.Select((t, i) =>
-				$"<programme start=\"{Hora(60 * i - 90)}\" stop=\"{Hora(60 * i - 30)}\" channel=\"{c}.br\"><title>{c} {t}</title><desc>.</desc></programme>"))) + "</tv>");
+				$"<programme start=\"{Hora(c, 60 * i - 90)}\" stop=\"{Hora(c, 60 * i - 30)}\" channel=\"{c}.br\"><title>{c} {t}</title><desc>.</desc></programme>"))) + "</tv>");
 			Global.LogoPadrao = logo;
 		}
 
@@ -77,6 +78,26 @@ namespace Tests.TelveDex
 			Escolher("Beta TV");
 			Assert.IsType<PlayerActivity>(Launcher.Current);
 			Assert.Equal(Link("Beta"), Tocando());
+		}
+
+		[Fact]
+		public void WithAGuideThatCannotBeReadTheChannelsAreStillListedAndPlay()
+		{
+			var guia = Global.GuiaUrl;
+			var cache = typeof(Global).GetField("_guia", BindingFlags.NonPublic | BindingFlags.Instance);
+			try
+			{
+				Global.GuiaUrl = guia + ".faltando";
+				cache.SetValue(Global.GetInstance, null);
+				Tocar("Gama");
+				Assert.Equal(Link("Gama"), Tocando());
+				Assert.Equal(("Gama TV", ""), (Texto(Barra, Resource.Id.txtCanalAtual), Texto(Barra, Resource.Id.txtProgramaAtual)));
+			}
+			finally
+			{
+				Global.GuiaUrl = guia;
+				cache.SetValue(Global.GetInstance, null);
+			}
 		}
 
 		[Fact]
