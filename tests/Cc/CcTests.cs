@@ -169,7 +169,10 @@ namespace Tests.Cc
         [Fact]
         public void PhotoRecordAndNoSdCard()
         {
-            var main = OpenMain();
+            OpenMain();
+            Launcher.Back();
+            Click(Launcher.Current.FindViewById(Resource.Id.btnChinese)); // 关闭的主界面不再应答
+            var main = Assert.IsType<MainActivity>(Launcher.Current);
             Click(F<View>(main, "btnCapture"));
             Wait(() => Phone.Vibrations.Contains(300));
             Click(F<View>(main, "btnRecord"));
@@ -179,7 +182,27 @@ namespace Tests.Cc
             drone.SdCard = false;
             Click(F<View>(main, "btnCapture"));
             Wait(() => Message == "没有SD卡");
+            Launcher.Drain();
+            Assert.Equal(new long[] { 300, 500 }, Phone.Vibrations);
             Assert.Equal(new[] { "/photo", "/record/start", "/record/stop", "/photo" }, drone.CameraRequests);
+        }
+
+        static string Video(MainActivity main) => Launcher.RunOnUi(() =>
+        {
+            var player = F<Org.Videolan.Libvlc.MediaPlayer>(main, "mMediaPlayer");
+            return player?.Media.GetState() == Org.Videolan.Libvlc.MediaLibVLC.State.Playing && player.VLCVout.AreViewsAttached() ? player.Media.Uri.ToString() : null;
+        });
+
+        [Fact]
+        public void LiveVideoPlaysOnTheMainScreenAndAgainAfterTheSettings()
+        {
+            var main = OpenMain();
+            Wait(() => Video(main) == "rtsp://127.0.0.1/stream2");
+            var player = F<object>(main, "mMediaPlayer");
+            Click(F<View>(main, "btnConfig"));
+            Assert.Null(Video(main));
+            Click(Launcher.Current.FindViewById(Resource.Id.btnBack));
+            Wait(() => F<object>(main, "mMediaPlayer") != player && Video(main) == "rtsp://127.0.0.1/stream2");
         }
 
         [Fact]

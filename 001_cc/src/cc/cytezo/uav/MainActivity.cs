@@ -216,6 +216,7 @@ namespace cc.cytezo.uav
             FlyManager.Connected -= FlyManager_Connected;
             FlyManager.Received -= FlyManager_Received;
 
+            CameraManager.NoSDCarded -= CameraManager_NoSDCarded;
             CameraManager.Captured -= CameraManager_Captured;
             CameraManager.StartRecorded -= CameraManager_StartRecorded;
             CameraManager.StopRecorded -= CameraManager_StopRecorded;
