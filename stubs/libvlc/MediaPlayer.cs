@@ -15,11 +15,12 @@ namespace org.videolan.libvlc
         int state = Media.State.NothingSpecial;
 
         public MediaPlayer(LibVLC libVLC) { window = new AWindow(this); }
-        public MediaPlayer(Media media) : this((LibVLC)null) { this.media = media; }
+        public MediaPlayer(Media media) : this((LibVLC)null) { setMedia(media); }
 
         public IVLCVout getVLCVout() => window;
         public Media getMedia() => media;
-        public void setMedia(Media media) => this.media = media;
+        // The player holds its own reference to its media, given back when the media changes or the player is released.
+        public void setMedia(Media media) { media?.retain(); this.media?.release(); this.media = media; }
         public float getRate() => rate;
         public void setRate(float rate) => this.rate = rate;
 
@@ -48,6 +49,6 @@ namespace org.videolan.libvlc
 
         protected override VLCEvent onEventNative(int eventType, long arg1, float arg2) => new Event(eventType, arg1, arg2);
 
-        protected override void onReleaseNative() { }
+        protected override void onReleaseNative() => media?.release();
     }
 }

@@ -164,6 +164,25 @@ namespace Tests.Cc
             Touch(bar, MotionEventActions.Down, 0.5f, 0.5f);
             Touch(bar, MotionEventActions.Move, 0.5f, 0f);
             Wait(() => drone.ManualControl.Aux1 == -1000);
+            Touch(bar, MotionEventActions.Up, 0.5f, 0f);
+            Touch(bar, MotionEventActions.Down, 0.5f, 0.5f); // 再次按下只记起点，滑杆不跳
+            Assert.Equal(-1000, app.FlyManager.ManualControl.Aux1);
+            var joy = F<View>(main, "jayViewLeft");
+            Launcher.Back();
+            Assert.False(F<System.Timers.Timer>(joy, "_timer").Enabled);
+        }
+
+        [Fact]
+        public void LeftStickClimbsBeforeAnyPositionArrives()
+        {
+            Launch(droneUp: false);
+            using var udp = new UdpClient();
+            var heartbeat = app::MavLinkNet.MavLinkPacket.GetBytes(new app::MavLinkNet.UasHeartbeat { BaseMode = 0x81 }, 0, 1);
+            udp.Send(heartbeat, heartbeat.Length, "127.0.0.1", Global.Port2);
+            Wait(() => app.FlyManager.IsMoto);
+            Click(Launcher.Current.FindViewById(Resource.Id.btnChinese));
+            Touch(F<View>(Assert.IsType<MainActivity>(Launcher.Current), "jayViewLeft"), MotionEventActions.Down, 0.5f, 0.1f);
+            Wait(() => app.FlyManager.ManualControl.Z > 500);
         }
 
         [Fact]
@@ -198,9 +217,13 @@ namespace Tests.Cc
         {
             var main = OpenMain();
             Wait(() => Video(main) == "rtsp://127.0.0.1/stream2");
-            var player = F<object>(main, "mMediaPlayer");
+            var player = F<Org.Videolan.Libvlc.MediaPlayer>(main, "mMediaPlayer");
+            var media = Launcher.RunOnUi(() => player.Media);
             Click(F<View>(main, "btnConfig"));
             Assert.Null(Video(main));
+            Assert.True(player.IsReleased && media.IsReleased);
+            System.Threading.Thread.Sleep(2500); // 暂停时不再重开视频
+            Assert.Null(F<object>(main, "mMediaPlayer"));
             Click(Launcher.Current.FindViewById(Resource.Id.btnBack));
             Wait(() => F<object>(main, "mMediaPlayer") != player && Video(main) == "rtsp://127.0.0.1/stream2");
         }

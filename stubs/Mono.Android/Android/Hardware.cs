@@ -25,12 +25,13 @@ namespace Android.Hardware
         public class Parameters : Java.Lang.Object
         {
             public ImageFormatType PictureFormat { get; set; }
-            public Size PreviewSize { get; } = new Size(0, 0);
+            public Size PreviewSize { get; private set; } = new Size(0, 0);
             public Size PictureSize { get; private set; } = new Size(0, 0);
             public string FocusMode { get; set; }
             public IList<string> SupportedFocusModes { get; } = new List<string>();
             public IList<Size> SupportedPictureSizes { get; } = new List<Size>();
             public void SetPictureSize(int width, int height) => PictureSize = new Size(width, height);
+            public void SetPreviewSize(int width, int height) => PreviewSize = new Size(width, height);
         }
     }
 }

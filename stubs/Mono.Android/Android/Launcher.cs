@@ -108,7 +108,7 @@ namespace Android.App
             if (previous.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true) Destroy(previous);
         }
 
-        static void Destroy(Activity activity) { stack.Remove(activity); activity.IsFinishing = true; activity.OnDestroy(); Phone.Dialogs.RemoveAll(d => d.Context == activity); }
+        static void Destroy(Activity activity) { stack.Remove(activity); activity.IsFinishing = true; activity.OnDestroy(); activity.Window.DecorView.OnDetachedFromWindow(); Phone.Dialogs.RemoveAll(d => d.Context == activity); }
 
         internal static void Remove(Activity activity)
         {

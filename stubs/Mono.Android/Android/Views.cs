@@ -79,6 +79,7 @@ namespace Android.Views
         protected internal virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
         protected virtual void OnDraw(Graphics.Canvas canvas) { }
         protected internal virtual void OnFinishInflate() { }
+        protected internal virtual void OnDetachedFromWindow() { }
     }
 
     public class ViewGroup : View
@@ -102,6 +103,7 @@ namespace Android.Views
         }
         public void RemoveView(View view) { if (children.Remove(view)) view.Parent = null; }
         public void RemoveAllViews() { foreach (var c in children.ToList()) RemoveView(c); }
+        protected internal override void OnDetachedFromWindow() { foreach (var c in children) c.OnDetachedFromWindow(); }
 
         public override View FindViewById(int id) => base.FindViewById(id) ?? children.Select(c => c.FindViewById(id)).FirstOrDefault(v => v != null);
 

@@ -16,7 +16,7 @@ namespace cc.cytezo.uav
         private UdpClient udp;
         private Timer timer;
         private int ticks;
-        private byte sequence;
+        private int sequence;
         private DateTime lastHeartbeat;
         private UasGpsRawIntCut home;
         private bool isFollowMe;
@@ -152,7 +152,7 @@ namespace cc.cytezo.uav
             UdpClient client = udp;
             if (client == null)
                 return;
-            byte[] frame = MavLinkPacket.GetBytes(message, sequence++, 255);
+            byte[] frame = MavLinkPacket.GetBytes(message, (byte)(Interlocked.Increment(ref sequence) - 1), 255);
             try
             {
                 client.Send(frame, frame.Length, Global.IP, Global.Port);

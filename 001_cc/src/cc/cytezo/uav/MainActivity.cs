@@ -709,7 +709,7 @@ namespace cc.cytezo.uav
                         {
                             case JoyDirection.Up:
                                 {
-                                    if (this.FlyManager.GlobalPositionMessage.RelativeAlt / 1000 > 120)
+                                    if (this.FlyManager.GlobalPositionMessage?.RelativeAlt / 1000 > 120)
                                     {
                                         //禁止上升
                                     }
@@ -1138,6 +1138,7 @@ namespace cc.cytezo.uav
                     vou.SetVideoView(mSurfaceView);
                     vou.AttachViews();
                     mMediaPlayer.Media = media;
+                    media.Release();
                     mMediaPlayer.VlcEvent += _mediaPlayer_VlcEvent;
                     mMediaPlayer.Play();
                 }
@@ -1155,10 +1156,11 @@ namespace cc.cytezo.uav
                 {
                     if (mLibVLC != null)
                     {
+                        mMediaPlayer.VlcEvent -= _mediaPlayer_VlcEvent;
                         mMediaPlayer.Pause();
                         mMediaPlayer.VLCVout.DetachViews();
+                        mMediaPlayer.Release();
                         mLibVLC.Release();
-                        mMediaPlayer.VlcEvent -= _mediaPlayer_VlcEvent;
                         mLibVLC = null;
                         mMediaPlayer = null;
                     }

@@ -46,8 +46,7 @@ namespace cc.cytezo.uav.Views
 				var parameters = _camera.GetParameters ();
 
 				parameters.PictureFormat = Android.Graphics.ImageFormatType.Jpeg;
-				parameters.PreviewSize.Width = width;
-				parameters.PreviewSize.Height = height;
+				parameters.SetPreviewSize (width, height);
 
 				if (parameters.SupportedFocusModes.Contains ("auto"))
 					parameters.FocusMode = "auto";
@@ -72,7 +71,7 @@ namespace cc.cytezo.uav.Views
 		{
 			try {
 				_camera.SetPreviewDisplay (holder);
-			} catch (IOException) {
+			} catch (Java.IO.IOException) {
 				_camera.Release ();
 				_camera = null;
 			}
@@ -80,8 +79,8 @@ namespace cc.cytezo.uav.Views
 
 		public void SurfaceDestroyed (ISurfaceHolder holder)
 		{
-			_camera.StopPreview ();
-			_camera.Release ();
+			_camera?.StopPreview ();
+			_camera?.Release ();
 			_camera = null;
 		}
 		#endregion

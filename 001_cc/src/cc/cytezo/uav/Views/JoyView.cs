@@ -131,16 +131,16 @@ namespace cc.cytezo.uav.Views
 			var top = _smallRockerCircleY - Height / 2f + (Height / 9f) * 2;
 			var right = _smallRockerCircleX - Width / 2f + (Width / 9f) * 7;
 			var bottom = _smallRockerCircleY - Height / 2f + (Height / 9f) * 7;
-			canvas.DrawBitmap (_foreBitmap, null, new RectF(left, top ,right, bottom), _paint);
 			canvas.DrawBitmap (_backBitmap, null, new RectF (0, 0, Width, Height), _paint);
+			canvas.DrawBitmap (_foreBitmap, null, new RectF(left, top ,right, bottom), _paint);
 		}
 
-		protected override void OnFinishInflate() {
+		protected override void OnDetachedFromWindow() {
 			if (_timer.Enabled) {
 				_timer.Elapsed -= _timer_Elapsed;
 				_timer.Stop ();
 			}
-			base.OnFinishInflate ();
+			base.OnDetachedFromWindow ();
 		}
 
 		public double GetRad (float px1, float py1, float px2, float py2) {

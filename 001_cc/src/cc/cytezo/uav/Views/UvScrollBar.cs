@@ -78,6 +78,7 @@ namespace cc.cytezo.uav.Views
 			}
 			else if(e.Action == MotionEventActions.Up )
 			{
+				this.fDownY = 0.0F;
 				if(this.bResest)
 				{
 					this.foBar.SetY((float)OriY);
@@ -103,6 +104,7 @@ namespace cc.cytezo.uav.Views
 		public void SetValue(int paramInt)
 		{
 			this.fValue = ((1.0F - (paramInt - this.fMin) / (this.fMax - this.fMin)) * (this.iHeight - this.iWidth));
+			this.foBar.SetY(this.fValue);
 		}
 
 		public void SetButtonImage(int paramInt)
