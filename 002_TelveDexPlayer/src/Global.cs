@@ -29,7 +29,7 @@ namespace TelveDex.Player
         public List<Canais> GetGuia()
         {
             if (_guia != null) return _guia;
-            var web = new WebClient();
+            using var web = new WebClient();
             var linhas = web.DownloadString(ListaUrl).Split('\n').Select(l => l.Trim()).Where(l => l != "").ToList();
             List<XElement> guia;
             // Um guia que não pode ser lido deixa os canais sem programas
@@ -45,7 +45,7 @@ namespace TelveDex.Player
                     Canal = linhas[i].Substring(linhas[i].IndexOf(',', Math.Max(0, linhas[i].LastIndexOf('"'))) + 1).Trim(),
                     Icon = Atributo(linhas[i], "tvg-logo"),
                     Link = linhas.Skip(i + 1).FirstOrDefault(l => !l.StartsWith("#")),
-                    Programas = guia.Where(p => id != "" && (string)p.Attribute("channel") == id).Select(p => (p, Start: Hora(p, "start"), Stop: Hora(p, "stop"))).Select(x => new Programas
+                    Programas = guia.Where(p => id != "" && (string)p.Attribute("channel") == id).Select(p => (p, Start: Hora(p, "start"), Stop: Hora(p, p.Attribute("stop") != null ? "stop" : "start"))).Select(x => new Programas
                     {
                         Start = x.Start,
                         Stop = x.Stop,
@@ -87,7 +87,8 @@ namespace TelveDex.Player
         {
             try
             {
-                var bytes = new WebClient().DownloadData(url);
+                using var web = new WebClient();
+                var bytes = web.DownloadData(url);
                 return BitmapFactory.DecodeByteArray(bytes, 0, bytes.Length);
             }
             catch (Exception)

@@ -45,7 +45,7 @@ namespace TelveDex.Player
 
             var canal = _guia.First(pp => pp.Link.Contains(url));
             var ppp = canal?.Programas;
-            if (canal == null || !canal.Programas.Any(pp => pp.Start >= DateTime.Now))
+            if (canal == null || ppp == null || !ppp.Any(pp => pp.Start.AddMinutes(pp.Tamanho) >= DateTime.Now))
             {
                 return;
             }
@@ -65,7 +65,7 @@ namespace TelveDex.Player
                 Id = 0,
                 Link = canal.Link,
                 Titulo = canal.Canal,
-                Programas = canal.Programas.Where(pp => pp.Start >= DateTime.Now).ToList(),
+                Programas = canal.Programas.Where(pp => pp.Start.AddMinutes(pp.Tamanho) >= DateTime.Now).ToList(),
 
             };
 

@@ -81,6 +81,8 @@ namespace TelveDex.Player
                 
             _mediaPlayer.Media = media;
 
+            media.Release();
+
             _mediaPlayer.Rate = 1.0F;
 
             _mediaPlayer.Play();
@@ -180,6 +182,9 @@ namespace TelveDex.Player
         {
             base.OnDestroy();
 
+            _cancellationTokenSource?.Cancel();
+
+            _dialog.Dismiss();
             
             ReleaseMediaPlayer();
         }
@@ -197,6 +202,8 @@ namespace TelveDex.Player
             var vout = _mediaPlayer.VLCVout;
 
             vout.DetachViews();
+
+            _mediaPlayer.Release();
 
             LibVlc.Release();
             LibVlc = null;
@@ -294,9 +301,9 @@ namespace TelveDex.Player
 
                 Global.GetInstance.SetCanalBarra(texto);
 
-                if (guia.Any(itemguia => itemguia.Canal.Substring(0, 4) == texto.Substring(0, 4)))
+                if (guia.Any(itemguia => itemguia.Canal == texto))
                 {
-                    var item = guia.First(pp => pp.Canal.Substring(0, 4) == texto.Substring(0, 4));
+                    var item = guia.First(pp => pp.Canal == texto);
 
                     guiaCanal = item?.Programas.Where(pp => pp.Start.AddMinutes(pp.Tamanho) >= DateTime.Now).ToList();
                 }
@@ -319,7 +326,7 @@ namespace TelveDex.Player
 
                 if (guia.Any(itemguia => itemguia.Canal == texto))
                 {
-                    var guiacanallist = guia.First(pp => pp.Canal.Contains(texto));
+                    var guiacanallist = guia.First(pp => pp.Canal == texto);
                     iconLink = guiacanallist.Icon;
 
                     var programalist = guiacanallist?.Programas;
@@ -334,8 +341,8 @@ namespace TelveDex.Player
                             txtStop = programa.Stop.ToString("HH:mm");
                             txtTitle = programa.Titulo;
 
-                            progressbar.Max = (programa.Stop.Hour * 60 + programa.Stop.Minute) - (programa.Start.Hour * 60 + programa.Start.Minute);
-                            progressbar.Progress = (DateTime.Now.Hour * 60 + DateTime.Now.Minute) - (programa.Start.Hour * 60 + programa.Start.Minute);
+                            progressbar.Max = (int)(programa.Stop - programa.Start).TotalMinutes;
+                            progressbar.Progress = (int)(DateTime.Now - programa.Start).TotalMinutes;
                         }
                     }
                 }

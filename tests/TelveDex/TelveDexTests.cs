@@ -26,12 +26,12 @@ namespace Tests.TelveDex
 			string Arquivo(string nome, string texto) { File.WriteAllText(Path.Combine(pasta, nome), texto); return Path.Combine(pasta, nome); }
 			var logo = Path.Combine(pasta, "logo.png");
 			using (var png = File.Create(logo)) typeof(MainActivity).Assembly.GetManifestResourceStream("Resources/drawable/icon.png").CopyTo(png);
-			// Gama: horas sem fuso (UTC) e uma linha #EXTGRP antes do endereço
+			// Gama: horas sem fuso (UTC) e uma linha #EXTGRP antes do endereço; nomes com o mesmo início; Beta Tarde sem stop
 			string Hora(string c, int min) => Agora.AddMinutes(min).ToString("yyyyMMddHHmmss") + (c == "Gama" ? "" : " +0000");
 			Global.ListaUrl = Arquivo("lista.m3u", "#EXTM3U\n" + string.Concat(Canais.Select(c =>
-				$"#EXTINF:-1 tvg-id=\"{c}.br\" tvg-logo=\"{logo}\",{c} TV\n{(c == "Gama" ? "#EXTGRP:Filmes\n" : "")}{Link(c)}\n")));
+				$"#EXTINF:-1 tvg-id=\"{c}.br\" tvg-logo=\"{logo}\",Canal {c}\n{(c == "Gama" ? "#EXTGRP:Filmes\n" : "")}{Link(c)}\n")));
 			Global.GuiaUrl = Arquivo("guia.xml", "<tv>" + string.Concat(Canais.SelectMany(c => new[] { "Antes", "Agora", "Depois", "Tarde" }.Select((t, i) =>
-				$"<programme start=\"{Hora(c, 60 * i - 90)}\" stop=\"{Hora(c, 60 * i - 30)}\" channel=\"{c}.br\"><title>{c} {t}</title><desc>.</desc></programme>"))) + "</tv>");
+				$"<programme start=\"{Hora(c, 60 * i - 90)}\"{(c + t == "BetaTarde" ? "" : $" stop=\"{Hora(c, 60 * i - 30)}\"")} channel=\"{c}.br\"><title>{c} {t}</title><desc>.</desc></programme>"))) + "</tv>");
 			Global.LogoPadrao = logo;
 		}
 
@@ -56,11 +56,13 @@ namespace Tests.TelveDex
 
 		static View[] Filhos(View v) => v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Filhos(g.GetChildAt(i))).Prepend(v).ToArray() : new[] { v };
 
-		static void Tocar(string canal) { Inicio(); Escolher(canal + " TV"); }
+		static void Tocar(string canal) { Inicio(); Escolher("Canal " + canal); }
+
+		static MediaPlayer Reprodutor() => (MediaPlayer)typeof(PlayerActivity).GetField("_mediaPlayer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Launcher.Current);
 
 		static string Tocando() => Ui(() =>
 		{
-			var media = ((MediaPlayer)typeof(PlayerActivity).GetField("_mediaPlayer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Launcher.Current)).Media;
+			var media = Reprodutor().Media;
 			return media.GetState() == MediaLibVLC.State.Playing ? media.Uri.ToString() : null;
 		});
 
@@ -74,8 +76,8 @@ namespace Tests.TelveDex
 		public void StartPageListsChannelsAndStartsThePlayerOnTheChosenOne()
 		{
 			Inicio();
-			Assert.Equal(new[] { "Alfa TV", "Beta TV", "Gama TV", "Emby", "Sair" }, Ui(() => Filhos(Tela).OfType<Button>().Select(b => b.Text).ToArray()));
-			Escolher("Beta TV");
+			Assert.Equal(new[] { "Canal Alfa", "Canal Beta", "Canal Gama", "Emby", "Sair" }, Ui(() => Filhos(Tela).OfType<Button>().Select(b => b.Text).ToArray()));
+			Escolher("Canal Beta");
 			Assert.IsType<PlayerActivity>(Launcher.Current);
 			Assert.Equal(Link("Beta"), Tocando());
 		}
@@ -91,7 +93,7 @@ namespace Tests.TelveDex
 				cache.SetValue(Global.GetInstance, null);
 				Tocar("Gama");
 				Assert.Equal(Link("Gama"), Tocando());
-				Assert.Equal(("Gama TV", ""), (Texto(Barra, Resource.Id.txtCanalAtual), Texto(Barra, Resource.Id.txtProgramaAtual)));
+				Assert.Equal(("Canal Gama", ""), (Texto(Barra, Resource.Id.txtCanalAtual), Texto(Barra, Resource.Id.txtProgramaAtual)));
 			}
 			finally
 			{
@@ -105,7 +107,7 @@ namespace Tests.TelveDex
 		{
 			Tocar("Gama");
 			var barra = Barra;
-			Assert.Equal(new[] { "Gama TV", "Gama Agora", Hm(-30), Hm(30), Hm(30) + " - Gama Depois" }, new[] { Resource.Id.txtCanalAtual,
+			Assert.Equal(new[] { "Canal Gama", "Gama Agora", Hm(-30), Hm(30), Hm(30) + " - Gama Depois" }, new[] { Resource.Id.txtCanalAtual,
 				Resource.Id.txtProgramaAtual, Resource.Id.txtProgramaAtualInicio, Resource.Id.txtProgramaAtualFim, Resource.Id.txtProximoPrograma }.Select(id => Texto(barra, id)));
 		}
 
@@ -113,13 +115,16 @@ namespace Tests.TelveDex
 		public void SwipesChangeChannelWrappingAndOpenTheBarAndTheGuide()
 		{
 			Tocar("Alfa");
+			var anterior = Ui(Reprodutor);
+			var media = Ui(() => anterior.Media);
 			Deslizar(100, 500, 600, 500);
 			Assert.Equal(Link("Gama"), Tocando());
+			Assert.True(anterior.IsReleased && media.IsReleased);
 			Deslizar(600, 500, 100, 500);
 			Assert.Equal(Link("Alfa"), Tocando());
 			Launcher.RunOnUi(() => Phone.Dialog.Dismiss());
 			Deslizar(500, 800, 500, 200);
-			Assert.Equal("Alfa TV", Texto(Barra, Resource.Id.txtCanalAtual));
+			Assert.Equal("Canal Alfa", Texto(Barra, Resource.Id.txtCanalAtual));
 			Deslizar(500, 200, 500, 800);
 			Assert.IsType<GradeActivity>(Launcher.Current);
 		}
@@ -129,22 +134,22 @@ namespace Tests.TelveDex
 		{
 			Tocar("Alfa");
 			Clicar(Barra, Resource.Id.btnCanalAnterior);
-			Assert.Equal("Gama TV", Texto(Barra, Resource.Id.txtCanalAtual));
+			Assert.Equal("Canal Gama", Texto(Barra, Resource.Id.txtCanalAtual));
 			Clicar(Barra, Resource.Id.btnProximoCanal);
 			Clicar(Barra, Resource.Id.btnProximoCanal);
-			Assert.Equal(("Beta TV", Link("Alfa")), (Texto(Barra, Resource.Id.txtCanalAtual), Tocando()));
+			Assert.Equal(("Canal Beta", Link("Alfa")), (Texto(Barra, Resource.Id.txtCanalAtual), Tocando()));
 			Clicar(Barra, Resource.Id.txtProgramaAtual);
 			Assert.Equal(Link("Beta"), Tocando());
 		}
 
 		[Fact]
-		public void GuideListsTheProgrammesToComeAndReturnsToThePlayer()
+		public void GuideListsTheProgrammeNowAndThoseToComeAndReturnsToThePlayer()
 		{
 			Tocar("Beta");
 			Deslizar(500, 200, 500, 800);
 			var lista = Ui(() => (ViewGroup)Tela.FindViewById(Resource.Id.listView1));
-			Assert.Equal("Beta TV", Texto(Tela, Resource.Id.textView3));
-			Assert.Equal(new[] { Hm(30) + " - Beta Depois", Hm(90) + " - Beta Tarde" }, Ui(() => Filhos(lista).OfType<TextView>().Select(t => t.Text).ToArray()));
+			Assert.Equal("Canal Beta", Texto(Tela, Resource.Id.textView3));
+			Assert.Equal(new[] { Hm(-30) + " - Beta Agora", Hm(30) + " - Beta Depois", Hm(90) + " - Beta Tarde" }, Ui(() => Filhos(lista).OfType<TextView>().Select(t => t.Text).ToArray()));
 			Clicar(Tela, Resource.Id.imageButton2);
 			Assert.Equal(Link("Beta"), Tocando());
 		}
