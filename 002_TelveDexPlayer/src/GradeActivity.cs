@@ -45,7 +45,7 @@ namespace TelveDex.Player
 
             var canal = _guia.First(pp => pp.Link.Contains(url));
             var ppp = canal?.Programas;
-            if (canal == null || ppp == null || !ppp.Any(pp => pp.Start.AddMinutes(pp.Tamanho) >= DateTime.Now))
+            if (canal == null)
             {
                 return;
             }
