@@ -12,7 +12,7 @@ using Android.Widget;
 using Android.Graphics;
 using Android.Locations;
 
-using c.cytezo.uva.Events;
+using cc.cytezo.uav.Events;
 using cc.cytezo.uav.Views;
 using MavLinkNet;
 using Org.Videolan.Libvlc;

@@ -3,7 +3,7 @@ using Android.Graphics;
 using Android.Views;
 using System;
 using System.Timers;
-using c.cytezo.uva.Events;
+using cc.cytezo.uav.Events;
 
 namespace cc.cytezo.uav.Views
 {

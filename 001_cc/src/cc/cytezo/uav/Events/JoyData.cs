@@ -1,4 +1,4 @@
-namespace c.cytezo.uva.Events
+namespace cc.cytezo.uav.Events
 {
 	public class JoyData
 	{
