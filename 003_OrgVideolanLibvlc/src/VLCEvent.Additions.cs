@@ -1,0 +1,6 @@
+using Android.Runtime;
+
+namespace Org.Videolan.Libvlc {
+	public partial class VLCEvent {
+	}
+}
