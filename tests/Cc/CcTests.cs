@@ -157,8 +157,8 @@ namespace Tests.Cc
         {
             var main = OpenMain();
             Arm(main);
-            Touch(F<View>(main, "jayViewLeft"), MotionEventActions.Down, 0.5f, 0.1f);
-            Touch(F<View>(main, "jayViewRight"), MotionEventActions.Down, 0.9f, 0.5f);
+            Touch(F<View>(main, "joyViewLeft"), MotionEventActions.Down, 0.5f, 0.1f);
+            Touch(F<View>(main, "joyViewRight"), MotionEventActions.Down, 0.9f, 0.5f);
             Wait(() => drone.ManualControl.Z > 500 && drone.ManualControl.Y > 0);
             var bar = F<View>(main, "seekbar");
             Touch(bar, MotionEventActions.Down, 0.5f, 0.5f);
@@ -167,7 +167,7 @@ namespace Tests.Cc
             Touch(bar, MotionEventActions.Up, 0.5f, 0f);
             Touch(bar, MotionEventActions.Down, 0.5f, 0.5f); // 再次按下只记起点，滑杆不跳
             Assert.Equal(-1000, app.FlyManager.ManualControl.Aux1);
-            var joy = F<View>(main, "jayViewLeft");
+            var joy = F<View>(main, "joyViewLeft");
             Launcher.Back();
             Assert.False(F<System.Timers.Timer>(joy, "_timer").Enabled);
         }
@@ -181,7 +181,7 @@ namespace Tests.Cc
             udp.Send(heartbeat, heartbeat.Length, "127.0.0.1", Global.Port2);
             Wait(() => app.FlyManager.IsMoto);
             Click(Launcher.Current.FindViewById(Resource.Id.btnChinese));
-            Touch(F<View>(Assert.IsType<MainActivity>(Launcher.Current), "jayViewLeft"), MotionEventActions.Down, 0.5f, 0.1f);
+            Touch(F<View>(Assert.IsType<MainActivity>(Launcher.Current), "joyViewLeft"), MotionEventActions.Down, 0.5f, 0.1f);
             Wait(() => app.FlyManager.ManualControl.Z > 500);
         }
 

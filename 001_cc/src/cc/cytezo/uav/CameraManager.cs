@@ -67,7 +67,7 @@ namespace cc.cytezo.uav
         /// <summary>
         /// 开始或停止录像
         /// </summary>
-        public void TRecord()
+        public void ToggleRecord()
         {
             if (isRecording)
                 Request("record/stop", () => { isRecording = false; StopRecorded?.Invoke(this, EventArgs.Empty); });

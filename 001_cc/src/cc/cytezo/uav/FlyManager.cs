@@ -121,7 +121,7 @@ namespace cc.cytezo.uav
         public void GyroCal() => Send(MavlinkCommand.GYRO_CAL);
         public void AccelCal() => Send(MavlinkCommand.ACCEL_CAL);
         public void MagCal() => Send(MavlinkCommand.MAG_CAL);
-        public void BoardOffestCal() => Send(MavlinkCommand.BOARD_OFFSET_CAL);
+        public void BoardOffsetCal() => Send(MavlinkCommand.BOARD_OFFSET_CAL);
 
         /// <summary>
         /// 打开手机 GPS，进入跟随模式，此后每秒发送手机位置

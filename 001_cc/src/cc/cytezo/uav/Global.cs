@@ -66,8 +66,8 @@ namespace cc.cytezo.uav
         /// <param name="context">上下文环境</param>
         public static bool IsWifiConnected(Context context)
         {
-            ConnectivityManager ccc = (ConnectivityManager)context.GetSystemService(Context.ConnectivityService);
-            NetworkInfo wifi = ccc.GetNetworkInfo(ConnectivityType.Wifi);
+            ConnectivityManager connectivityManager = (ConnectivityManager)context.GetSystemService(Context.ConnectivityService);
+            NetworkInfo wifi = connectivityManager.GetNetworkInfo(ConnectivityType.Wifi);
             return wifi.IsConnected;
         }
     }

@@ -51,8 +51,8 @@ namespace cc.cytezo.uav
         private Button btnLock;
         private TextView labelLock;
         private Button btnHome;
-        private JoyView jayViewLeft;
-        private JoyView jayViewRight;
+        private JoyView joyViewLeft;
+        private JoyView joyViewRight;
         private UvScrollBar seekbar;
         private FrameLayout dialogSurround;
         private Button btnCenterCir;
@@ -234,10 +234,10 @@ namespace cc.cytezo.uav
         {
             var root = FindViewById<FrameLayout>(Resource.Id.root);
 
-            var imagevheight = new ImageView(this);
-            imagevheight.SetX(10 * Global.RateX);
-            imagevheight.SetImageResource(Resource.Drawable.卫星2);
-            root.AddView(imagevheight, (int)(45 * Global.RateX), (int)(45 * Global.RateX));
+            var imageGPS = new ImageView(this);
+            imageGPS.SetX(10 * Global.RateX);
+            imageGPS.SetImageResource(Resource.Drawable.卫星2);
+            root.AddView(imageGPS, (int)(45 * Global.RateX), (int)(45 * Global.RateX));
 
             labelGPS = new TextView(this);
             labelGPS.Text = "0 |";
@@ -401,15 +401,15 @@ namespace cc.cytezo.uav
             root.AddView(labelReturn, (int)(141 * Global.RateX), (int)(45 * Global.RateX));
 
 
-            jayViewLeft = new JoyView(this, BitmapFactory.DecodeResource(Resources, Resource.Drawable.老虎头), BitmapFactory.DecodeResource(Resources, Resource.Drawable.摇杆背景大));
-            jayViewLeft.SetX(62 * Global.RateX);
-            jayViewLeft.SetY(356 * Global.RateX);
-            root.AddView(jayViewLeft, (int)(321 * Global.RateX), (int)(321 * Global.RateX));
+            joyViewLeft = new JoyView(this, BitmapFactory.DecodeResource(Resources, Resource.Drawable.老虎头), BitmapFactory.DecodeResource(Resources, Resource.Drawable.摇杆背景大));
+            joyViewLeft.SetX(62 * Global.RateX);
+            joyViewLeft.SetY(356 * Global.RateX);
+            root.AddView(joyViewLeft, (int)(321 * Global.RateX), (int)(321 * Global.RateX));
 
-            jayViewRight = new JoyView(this, BitmapFactory.DecodeResource(Resources, Resource.Drawable.摇杆), BitmapFactory.DecodeResource(Resources, Resource.Drawable.摇杆背景大));
-            jayViewRight.SetX(916 * Global.RateX);
-            jayViewRight.SetY(356 * Global.RateX);
-            root.AddView(jayViewRight, (int)(321 * Global.RateX), (int)(321 * Global.RateX));
+            joyViewRight = new JoyView(this, BitmapFactory.DecodeResource(Resources, Resource.Drawable.摇杆), BitmapFactory.DecodeResource(Resources, Resource.Drawable.摇杆背景大));
+            joyViewRight.SetX(916 * Global.RateX);
+            joyViewRight.SetY(356 * Global.RateX);
+            root.AddView(joyViewRight, (int)(321 * Global.RateX), (int)(321 * Global.RateX));
 
             seekbar = new UvScrollBar(this, (int)(67 * Global.RateX), (int)(256 * Global.RateX));
             seekbar.SetCanReset(false);
@@ -696,7 +696,7 @@ namespace cc.cytezo.uav
                 FlyManager.GoHome();
             };
 
-            jayViewLeft.JoyTouched += (s, e) =>
+            joyViewLeft.JoyTouched += (s, e) =>
             {
                 lock (FlyManager.ManualControl)
                 {
@@ -740,7 +740,7 @@ namespace cc.cytezo.uav
                 }
             };
 
-            jayViewRight.JoyTouched += (s, e) =>
+            joyViewRight.JoyTouched += (s, e) =>
             {
                 lock (FlyManager.ManualControl)
                 {
@@ -797,7 +797,7 @@ namespace cc.cytezo.uav
             };
 
             btnCapture.Click += (s, e) => this.CameraManager.Capture();
-            btnRecord.Click += (s, e) => this.CameraManager.TRecord();
+            btnRecord.Click += (s, e) => this.CameraManager.ToggleRecord();
         }
 
         #endregion
@@ -909,14 +909,14 @@ namespace cc.cytezo.uav
                     byte[] bytes = BitConverter.GetBytes(m.CustomMode);
                     if (bytes != null && bytes.Length == 4)
                     {
-                        UpdataMode((MavlinkMainMode)bytes[2]);
+                        UpdateMode((MavlinkMainMode)bytes[2]);
                     }
                 }
             });
         }
 
         private MavlinkMainMode _oldMode;
-        private void UpdataMode(MavlinkMainMode mode)
+        private void UpdateMode(MavlinkMainMode mode)
         {
             btnSurround.SetBackgroundResource(Resource.Drawable._001环绕);
             btnTrajectory.SetBackgroundResource(Resource.Drawable._001轨迹);
@@ -1134,9 +1134,9 @@ namespace cc.cytezo.uav
                     mMediaPlayer = new MediaExPlayer(mLibVLC);
                     var media = new Org.Videolan.Libvlc.MediaLibVLC(mLibVLC, Android.Net.Uri.Parse("rtsp://" + Global.IP + "/stream2"));
                     media.AddOption(":network-caching=800");
-                    var vou = mMediaPlayer.VLCVout;
-                    vou.SetVideoView(mSurfaceView);
-                    vou.AttachViews();
+                    var vout = mMediaPlayer.VLCVout;
+                    vout.SetVideoView(mSurfaceView);
+                    vout.AttachViews();
                     mMediaPlayer.Media = media;
                     media.Release();
                     mMediaPlayer.VlcEvent += _mediaPlayer_VlcEvent;

@@ -22,12 +22,12 @@ namespace cc.cytezo.uav
             btnChinese.Click += (s, e) =>
             {
                 
-                OpenSencondActivity(Global.Language.Chinese);
+                OpenSecondActivity(Global.Language.Chinese);
             };
 
             btnEnglish.Click += (s, e) =>
             {
-                OpenSencondActivity(Global.Language.English);
+                OpenSecondActivity(Global.Language.English);
             };
 
             
@@ -35,7 +35,7 @@ namespace cc.cytezo.uav
 
         }
 
-        public void OpenSencondActivity(Global.Language language)
+        public void OpenSecondActivity(Global.Language language)
         {
             Global.LocalLanguage = language;
             Android.Util.DisplayMetrics dm = new Android.Util.DisplayMetrics();

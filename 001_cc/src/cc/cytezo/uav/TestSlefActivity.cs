@@ -89,7 +89,7 @@ namespace cc.cytezo.uav {
 			btnAccelerationCalibration.Click += (s, e) => GetApp ().FlyManager.AccelCal ();
 			btnFieldCalibration.Click += (s, e) => GetApp ().FlyManager.MagCal ();
 			btnGyroscopeCalibration.Click += (s, e) => GetApp ().FlyManager.GyroCal ();
-			btnHorizontalAlignment.Click += (s, e) => GetApp ().FlyManager.BoardOffestCal ();
+			btnHorizontalAlignment.Click += (s, e) => GetApp ().FlyManager.BoardOffsetCal ();
 		}
 
 		protected override void OnDestroy ()
@@ -114,9 +114,9 @@ namespace cc.cytezo.uav {
 				if (text.StartsWith ("[cal]")) {
 					if (text.Contains ("progress")) {
 						Regex rx = new Regex (@"([1-9]\d*\.?\d*)|(0\.\d*[1-9])");
-						Match matcha = rx.Match (text);
-						if (matcha.Success) {
-							RunOnUiThread (() => labelTip2.Text = string.Format ("{0} ", _useStrings ["CurrentProgress"]) + matcha.Groups [0] + "%");
+						Match match = rx.Match (text);
+						if (match.Success) {
+							RunOnUiThread (() => labelTip2.Text = string.Format ("{0} ", _useStrings ["CurrentProgress"]) + match.Groups [0] + "%");
 						}
 					}
 

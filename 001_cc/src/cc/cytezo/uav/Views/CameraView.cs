@@ -51,10 +51,10 @@ namespace cc.cytezo.uav.Views
 				if (parameters.SupportedFocusModes.Contains ("auto"))
 					parameters.FocusMode = "auto";
 				
-				var previewSizes = parameters.SupportedPictureSizes;
-				if (previewSizes.Count > 0) {
-					var biggestSize = previewSizes [0];
-					foreach (var size in previewSizes) {
+				var pictureSizes = parameters.SupportedPictureSizes;
+				if (pictureSizes.Count > 0) {
+					var biggestSize = pictureSizes [0];
+					foreach (var size in pictureSizes) {
 						if (biggestSize.Width * biggestSize.Height < size.Width * size.Height) {
 							biggestSize = size;
 						}

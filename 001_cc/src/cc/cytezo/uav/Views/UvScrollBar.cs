@@ -9,14 +9,14 @@ namespace cc.cytezo.uav.Views
 {
 	public sealed class UvScrollBar : FrameLayout
 	{
-		public UvScrollBar (Context context, int paramInt1, int paramInt2) : base(context)
+		public UvScrollBar (Context context, int width, int height) : base(context)
 		{
-			this.iWidth = paramInt1;
-			this.iHeight = paramInt2;
-			this.OriY = (paramInt2 - paramInt1) / 2;
-			this.LayoutParameters = new FrameLayout.LayoutParams(paramInt1, paramInt2);
+			this.iWidth = width;
+			this.iHeight = height;
+			this.OriY = (height - width) / 2;
+			this.LayoutParameters = new FrameLayout.LayoutParams(width, height);
 			this.foBar = new ImageView(context);
-			var localLayoutParams2 = new Android.Widget.FrameLayout.LayoutParams(paramInt1, paramInt1);
+			var localLayoutParams2 = new Android.Widget.FrameLayout.LayoutParams(width, width);
 			this.foBar.LayoutParameters = (localLayoutParams2);
 			this.foBar.SetX(0.0F);
 			this.foBar.SetY(((this.iHeight - this.iWidth) / 2));
@@ -26,7 +26,7 @@ namespace cc.cytezo.uav.Views
 
 		float fMax = 100.0F;
 		float fMin = 0.0F;
-		bool bResest = false;
+		bool bReset = false;
 		float fDownY = 0.0F; 
 		float fValue;
 		ImageView foBar;
@@ -56,16 +56,16 @@ namespace cc.cytezo.uav.Views
 				}
 				else {
 					
-					float f1 = e.GetY() - this.fDownY + this.fY0;
-					if((f1 >= 0.0F) && (f1 <= (this.iHeight - this.iWidth)))
+					float fNewY = e.GetY() - this.fDownY + this.fY0;
+					if((fNewY >= 0.0F) && (fNewY <= (this.iHeight - this.iWidth)))
 					{
-						this.fValue = f1;
+						this.fValue = fNewY;
 					}
-					if(f1 < 0.0F)
+					if(fNewY < 0.0F)
 					{
 						this.fValue = 0.0F;
 					}
-					if(f1 > this.iHeight - this.iWidth)
+					if(fNewY > this.iHeight - this.iWidth)
 					{
 						this.fValue = this.iHeight - this.iWidth;
 					}
@@ -79,7 +79,7 @@ namespace cc.cytezo.uav.Views
 			else if(e.Action == MotionEventActions.Up )
 			{
 				this.fDownY = 0.0F;
-				if(this.bResest)
+				if(this.bReset)
 				{
 					this.foBar.SetY((float)OriY);
 					OnSelected(this.GetValue());
@@ -95,36 +95,36 @@ namespace cc.cytezo.uav.Views
 			return i > 1000 ? 1000 : i;
 		}
 
-		public void MoveBar(int paramInt)
+		public void MoveBar(int value)
 		{
-			this.fValue = ((1.0F - (paramInt - this.fMin) / (this.fMax - this.fMin)) * (this.iHeight - this.iWidth));
+			this.fValue = ((1.0F - (value - this.fMin) / (this.fMax - this.fMin)) * (this.iHeight - this.iWidth));
 			this.foBar.SetY(this.fValue);
 		}
 
-		public void SetValue(int paramInt)
+		public void SetValue(int value)
 		{
-			this.fValue = ((1.0F - (paramInt - this.fMin) / (this.fMax - this.fMin)) * (this.iHeight - this.iWidth));
+			this.fValue = ((1.0F - (value - this.fMin) / (this.fMax - this.fMin)) * (this.iHeight - this.iWidth));
 			this.foBar.SetY(this.fValue);
 		}
 
-		public void SetButtonImage(int paramInt)
+		public void SetButtonImage(int resId)
 		{
-			this.foBar.SetBackgroundResource(paramInt);
+			this.foBar.SetBackgroundResource(resId);
 		}
 
-		public void SetCanReset(bool paramBoolean)
+		public void SetCanReset(bool canReset)
 		{
-			this.bResest = paramBoolean;
+			this.bReset = canReset;
 		}
 
-		public void SetMaxValue(float paramFloat)
+		public void SetMaxValue(float max)
 		{
-			this.fMax = paramFloat;
+			this.fMax = max;
 		}
 
-		public void SetMinValue(float paramFloat)
+		public void SetMinValue(float min)
 		{
-			this.fMin = paramFloat;
+			this.fMin = min;
 		}
 	}
 }
