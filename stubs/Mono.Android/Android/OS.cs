@@ -4,7 +4,7 @@ using Android.App;
 
 namespace Android.OS
 {
-    public enum BuildVersionCodes { P = 28 }
+    public enum BuildVersionCodes { Honeycomb = 11, P = 28 }
 
     public class Bundle : Java.Lang.Object { }
 

@@ -16,6 +16,7 @@ using cc.cytezo.uav.Events;
 using cc.cytezo.uav.Views;
 using MavLinkNet;
 using Org.Videolan.Libvlc;
+using MediaPlayer = Org.Videolan.Libvlc.MediaPlayer;
 using static Android.Graphics.Bitmap;
 using Android.Media;
 using Android.Graphics.Drawables;
@@ -165,7 +166,7 @@ namespace cc.cytezo.uav
             RunOnUiThread(() =>
             {
                 Vibrate(500);
-                var builder = (new AlertDialog.Builder(this))
+                new AlertDialog.Builder(this)
                 .SetTitle(_useStrings["Info"])
                 .SetMessage(_useStrings["NoSDCard"])
                 .SetPositiveButton(_useStrings["OK"], (sx, ex) =>
@@ -573,7 +574,7 @@ namespace cc.cytezo.uav
                 }
                 else
                 {
-                    var builder = (new AlertDialog.Builder(this))
+                    new AlertDialog.Builder(this)
                     .SetTitle(_useStrings["Info"])
                     .SetMessage(_useStrings["FollowInfo"])
                     .SetPositiveButton(_useStrings["OK"], (sx, ex) =>
@@ -647,7 +648,7 @@ namespace cc.cytezo.uav
                     }
                     else
                     {
-                        var builder = (new AlertDialog.Builder(this))
+                        new AlertDialog.Builder(this)
                         .SetTitle(_useStrings["Info"])
                         .SetMessage(_useStrings["LockInfo"])
                         .SetPositiveButton(_useStrings["OK"], (sx, ex) =>
@@ -678,7 +679,7 @@ namespace cc.cytezo.uav
                                 SoundPlayUtils.Play(5);
                                 break;
                         }
-                        var builder = (new AlertDialog.Builder(this))
+                        new AlertDialog.Builder(this)
                        .SetTitle(_useStrings["Info"])
                        .SetMessage(_useStrings["GPSInfo"])
                        .SetPositiveButton(_useStrings["OK"], (sx, ex) =>
@@ -839,11 +840,7 @@ namespace cc.cytezo.uav
 
             RunOnUiThread(() =>
             {
-                if (e is UasStatustext)
-                {
-                    UasStatustext m = e as UasStatustext;
-                }
-                else if (e is UasSysStatusCut)
+                if (e is UasSysStatusCut)
                 {
                     UasSysStatusCut m = e as UasSysStatusCut;
                     labelBattery.Text = string.Format("{0}% |", m.BatteryRemaining);
@@ -1130,7 +1127,6 @@ namespace cc.cytezo.uav
                         CloseCamera();
 
                     mLibVLC = new LibVLCLibVLC(this);
-                    var version = mLibVLC.Version();
                     mMediaPlayer = new MediaExPlayer(mLibVLC);
                     var media = new Org.Videolan.Libvlc.MediaLibVLC(mLibVLC, Android.Net.Uri.Parse("rtsp://" + Global.IP + "/stream2"));
                     media.AddOption(":network-caching=800");
@@ -1179,19 +1175,19 @@ namespace cc.cytezo.uav
             {
                 switch (e.Item1)
                 {
-                    case 258:
+                    case MediaPlayer.Event.Opening:
                         {
                             break;
                         }
-                    case 260:
+                    case MediaPlayer.Event.Playing:
                         {
                             break;
                         }
-                    case 261:
+                    case MediaPlayer.Event.Paused:
                         {
                             break;
                         }
-                    case 262:
+                    case MediaPlayer.Event.Stopped:
                         {
                             Task.Run(() =>
                             {
@@ -1201,7 +1197,7 @@ namespace cc.cytezo.uav
 
                             break;
                         }
-                    case 274:
+                    case MediaPlayer.Event.Vout:
                         {
                             System.Console.Out.WriteLine(string.Format(" Vout {0},{1},{2}", e.Item1, e.Item2, e.Item3));
                             if (e.Item2 == 0)
@@ -1214,43 +1210,43 @@ namespace cc.cytezo.uav
                             }
                             break;
                         }
-                    case 267:
+                    case MediaPlayer.Event.TimeChanged:
                         {
                             break;
                         }
-                    case 268:
+                    case MediaPlayer.Event.PositionChanged:
                         {
                             break;
                         }
-                    case 276:
+                    case MediaPlayer.Event.ESAdded:
                         {
                             break;
                         }
-                    case 277:
+                    case MediaPlayer.Event.ESDeleted:
                         {
                             break;
                         }
-                    case 259:
+                    case MediaPlayer.Event.Buffering:
                         {
                             break;
                         }
-                    case 263:
+                    case MediaPlayer.Event.Forward:
                         {
                             break;
                         }
-                    case 264:
+                    case MediaPlayer.Event.Backward:
                         {
                             break;
                         }
-                    case 265:
+                    case MediaPlayer.Event.EndReached:
                         {
                             break;
                         }
-                    case 266:
+                    case MediaPlayer.Event.EncounteredError:
                         {
                             break;
                         }
-                    case 275:
+                    case MediaPlayer.Event.ScrambledChanged:
                         {
                             break;
                         }

@@ -35,7 +35,7 @@ namespace cc.cytezo.uav.Views
 			_camera = camera;
 
 			_surfaceHolder.AddCallback (this);
-			if ((int)Build.VERSION.SdkInt < 11) {
+			if (Build.VERSION.SdkInt < BuildVersionCodes.Honeycomb) {
 				_surfaceHolder.SetType (SurfaceType.PushBuffers);
 			}
 		}

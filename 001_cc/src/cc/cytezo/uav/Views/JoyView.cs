@@ -153,7 +153,7 @@ namespace cc.cytezo.uav.Views
 			//得到这个角度的余弦值
 			float cosAngle = x / xie;
 			//通过反余弦定理获取到期角度的弧度
-			float rad = (float)Math.Acos ((double)cosAngle);
+			float rad = (float)Math.Acos (cosAngle);
 
 			//如果触屏的位置Y坐标 < 摇杆的Y坐标，我们要去反值 - -！
 			if (py2 < py1) {

@@ -16,8 +16,7 @@ namespace cc.cytezo.uav.Views
 			this.OriY = (height - width) / 2;
 			this.LayoutParameters = new FrameLayout.LayoutParams(width, height);
 			this.foBar = new ImageView(context);
-			var localLayoutParams2 = new Android.Widget.FrameLayout.LayoutParams(width, width);
-			this.foBar.LayoutParameters = (localLayoutParams2);
+			this.foBar.LayoutParameters = new Android.Widget.FrameLayout.LayoutParams(width, width);
 			this.foBar.SetX(0.0F);
 			this.foBar.SetY(((this.iHeight - this.iWidth) / 2));
 			base.AddView(this.foBar);
@@ -81,7 +80,7 @@ namespace cc.cytezo.uav.Views
 				this.fDownY = 0.0F;
 				if(this.bReset)
 				{
-					this.foBar.SetY((float)OriY);
+					this.foBar.SetY(OriY);
 					OnSelected(this.GetValue());
 				}
 			}
