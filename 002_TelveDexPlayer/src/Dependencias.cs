@@ -12,7 +12,7 @@ namespace TelveDex.Player
         {
 
 
-                var activity = (MainActivity)MainActivity.Instance;
+                var activity = MainActivity.Instance;
                 var intent = new Intent(activity, typeof(PlayerActivity));
 
                 activity.StartActivity(intent);
@@ -22,7 +22,7 @@ namespace TelveDex.Player
 
         public void StartEmby()
         {
-            var activity = (MainActivity)MainActivity.Instance;
+            var activity = MainActivity.Instance;
             var intent = new Intent(activity, typeof(EmbyActivity));
             activity.StartActivity(intent);
         }

@@ -44,18 +44,18 @@ namespace TelveDex.Player
             }
 
             var canal = _guia.First(pp => pp.Link.Contains(url));
-            var ppp = canal?.Programas;
+            var programas = canal?.Programas;
             if (canal == null)
             {
                 return;
             }
 
-            if (ppp == null || ppp.Count <= 0)
+            if (programas == null || programas.Count <= 0)
             {
                 return;
             }
 
-            if (!ppp.Any(pp => pp.Start.AddMinutes(pp.Tamanho) >= DateTime.Now))
+            if (!programas.Any(pp => pp.Start.AddMinutes(pp.Tamanho) >= DateTime.Now))
             {
                 return;
             }

@@ -215,14 +215,14 @@ namespace TelveDex.Player
 
             var atual = Global.GetInstance.GetUltimoCanal() ?? listalink[0];
 
-            var link = listalink.IndexOf(atual) + 1;
+            var indice = listalink.IndexOf(atual) + 1;
 
-            if (link > listalink.Count - 1)
-                link = 0;
+            if (indice > listalink.Count - 1)
+                indice = 0;
 
             Global.GetInstance.SetCanalBack(atual);
             
-            Global.GetInstance.SetUltimoCanal(listalink[link]);
+            Global.GetInstance.SetUltimoCanal(listalink[indice]);
         }
 
         protected void AnteriorCanal()
@@ -231,14 +231,14 @@ namespace TelveDex.Player
 
             var atual = Global.GetInstance.GetUltimoCanal() ?? listalink[0];
 
-            var link = listalink.IndexOf(atual) - 1;
+            var indice = listalink.IndexOf(atual) - 1;
 
-            if (link < 0)
-                link = listalink.Count - 1;
+            if (indice < 0)
+                indice = listalink.Count - 1;
 
             Global.GetInstance.SetCanalBack(atual);
             
-            Global.GetInstance.SetUltimoCanal(listalink[link]);
+            Global.GetInstance.SetUltimoCanal(listalink[indice]);
         }
 
         protected void Mudou(int canalNumero)
@@ -400,7 +400,7 @@ namespace TelveDex.Player
                 
                 var layout = _dialog.Window.Attributes;
 
-                layout.Flags = ((WindowManagerFlags)(WindowManagerFlags.NotFocusable | WindowManagerFlags.KeepScreenOn | WindowManagerFlags.TranslucentNavigation));
+                layout.Flags = WindowManagerFlags.NotFocusable | WindowManagerFlags.KeepScreenOn | WindowManagerFlags.TranslucentNavigation;
 
                 _dialog.SetContentView(view, layout);
 
