@@ -102,8 +102,7 @@ namespace cc.cytezo.uav.Views
 
 		public void SetValue(int value)
 		{
-			this.fValue = ((1.0F - (value - this.fMin) / (this.fMax - this.fMin)) * (this.iHeight - this.iWidth));
-			this.foBar.SetY(this.fValue);
+			MoveBar(value);
 		}
 
 		public void SetButtonImage(int resId)
